@@ -1,6 +1,4 @@
 using Inspect_Model;
-using ReportOperate.feature.datacolname.printpiece.feature_piece.ui;
-using ReportOperate.feature.init;
 using ReportOperate.DataClass;
 using ReportOperate.util;
 
@@ -29,10 +27,10 @@ namespace ReportOperate.PubData.mode
             switch (dataColNamePiece_Mode)
             {
                 case enumDataColNamePiece_Mode.ItemOutDis:
-                    SetExItemOutShow(worksheet);
+                    SetExItemOutShow(worksheet, 0, null, false, 0);
                     break;
                 case enumDataColNamePiece_Mode.OutItemDis:
-                    SetExOutItemShow(worksheet);
+                    SetExOutItemShow(worksheet, 0, enumOutputType.IsBest);
                     break;
             }
         }

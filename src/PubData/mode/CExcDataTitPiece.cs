@@ -1,6 +1,4 @@
 using Inspect_Model;
-using ReportOperate.feature.datatit.printpiece.feature_piece.ui;
-using ReportOperate.feature.init;
 using ReportOperate.DataClass;
 using ReportOperate.util;
 using System;

@@ -1,5 +1,4 @@
 using Inspect_Model;
-using ReportOperate.feature.info.printpiece.feature_piece.ui;
 using ReportOperate.DataClass;
 using ReportOperate.util;
 

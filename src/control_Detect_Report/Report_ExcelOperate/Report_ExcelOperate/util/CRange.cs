@@ -52,6 +52,34 @@ namespace ReportOperate.util
             range.Borders.LineStyle = lineStyle;
             range.Borders.Weight = weight;
         }
+        /// <summary>
+        /// 设置区域某一方向的边框线
+        /// </summary>
+        public void SetBorderStyle(enumBorderDirect direct, object color, int lineStyle, int thick)
+        {
+            if (range == null)
+            {
+                return;
+            }
+            Excel.XlBorderWeight weight = Excel.XlBorderWeight.xlThin;
+            if (thick > 1)
+            {
+                weight = Excel.XlBorderWeight.xlThick;
+            }
+            range.Borders[(Excel.XlBordersIndex)direct].Color = color;
+            range.Borders[(Excel.XlBordersIndex)direct].LineStyle = lineStyle;
+            range.Borders[(Excel.XlBordersIndex)direct].Weight = weight;
+        }
+        /// <summary>
+        /// 设置区域四周的边框线
+        /// </summary>
+        public void SetBorderStyle(object color, int lineStyle, int thick)
+        {
+            SetBorderStyle(enumBorderDirect.Left, color, lineStyle, thick);
+            SetBorderStyle(enumBorderDirect.Top, color, lineStyle, thick);
+            SetBorderStyle(enumBorderDirect.Right, color, lineStyle, thick);
+            SetBorderStyle(enumBorderDirect.Bottom, color, lineStyle, thick);
+        }
         public void SetBackStyle(object color)
         {
             if (range == null)

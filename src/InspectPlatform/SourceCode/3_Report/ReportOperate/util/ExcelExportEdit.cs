@@ -45,7 +45,7 @@ namespace ReportOperate.util
         /// <returns></returns>
         public bool IsExcelInstalled()
         {
-            Type officeType = Type.GetTypeFromProgID("Excel.Application");
+            Type officeType = typeof(Excel.Application).IsImport ? Type.GetTypeFromProgID("Excel.Application") : typeof(Excel.Application);
             if (officeType == null)
             {
                 return false;
@@ -66,7 +66,7 @@ namespace ReportOperate.util
             {
                 return -2;
             }
-            application = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            application = new Excel.Application();
             if (application != null)
             {
                 try
@@ -99,7 +99,7 @@ namespace ReportOperate.util
             try
             {
 
-                application = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                application = new Excel.Application();
                 application.DisplayAlerts = false;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
                 application.AlertBeforeOverwriting = false;

@@ -49,7 +49,18 @@ namespace ReportHost
             this.Text = "ReportHost - " + Path.GetFileName(sResultFile);
             this.ClientSize = new Size(940, 900);
             this.StartPosition = FormStartPosition.CenterScreen;
+            string sInfo = "";
+            if (File.Exists(BackUpFile)) CtrlRpt_Report.OpenBackUp(BackUpFile, ref sInfo);
             CtrlRpt_Report.AddOutputDatas(ReadResults(m_sResultFile));
+            this.FormClosing += (s, e) => CtrlRpt_Report.SaveBackUp(BackUpFile);
+        }
+
+        /// <summary>
+        /// 报告备份：关闭时保存，下次启动时恢复报告的样式、标题和信息栏(结果重新读取)
+        /// </summary>
+        private string BackUpFile
+        {
+            get { return Path.Combine(Path.GetTempPath(), "ReportHost_" + Path.GetFileNameWithoutExtension(m_sResultFile) + "_Report.bak"); }
         }
 
         #region 菜单命令

@@ -28,18 +28,26 @@ namespace Inspect_Model
         /// </summary>
         public static enumUnit Unit = enumUnit.eUnit_mm;
         /// <summary>
-        /// 异常显示函数指针(缺省为MsException)
+        /// 异常显示函数指针(缺省以消息框显示，平台可替换)
         /// </summary>
-        public static Def_ShowException fpShowException = MsException;
+        public static Def_ShowException fpShowException = ShowMessageBox;
         /// <summary>
         /// 多语言接口
         /// </summary>
         public static Language_Interface.CLanguageInterface LanguageInterface = new Language_Interface.CLanguageInterface();
 
         /// <summary>
-        /// 以消息框显示异常信息
+        /// 显示异常信息(经异常显示函数指针)
         /// </summary>
         public static void MsException(CExceptionBase e)
+        {
+            fpShowException(e);
+        }
+
+        /// <summary>
+        /// 以消息框显示异常信息
+        /// </summary>
+        private static void ShowMessageBox(CExceptionBase e)
         {
             string sText = string.IsNullOrEmpty(e.sOtherInfo) ? e.Message : e.Message + "\n" + e.sOtherInfo;
             MessageBox.Show(sText);

@@ -204,7 +204,7 @@ namespace Language_Interface
 
         private static string FilePath(string sName)
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(CLanguageInterface).Assembly.Location), "Language", sName + ".xml");
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", sName + ".xml");
         }
 
         /// <summary>

@@ -119,7 +119,7 @@ namespace ReportOperate
         public bool OpenBackUp(string sFilePath, ref string sInfo)
         {
             CReport_Data cData = m_RptData.OpenBackUpFile(sFilePath, ref sInfo);
-            if (cData == null || cData.m_RptStyle == null || cData.m_RptTitle == null || cData.m_RptInfo == null) return false;
+            if (cData == null) return false;
             cData.m_OutInfoList = m_RptData.m_OutInfoList;
             m_RptData = cData;
             RangeData(true);

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using Inspect_Model;
+using Language_Interface;
+using ReportOperate.DataClass;
+using ReportOperate.PubData.mode;
+using ReportOperate.util;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace ReportOperate.Tests
+{
+    /// <summary>
+    /// 各功能所依赖的规则、分支与出错处理
+    /// </summary>
+    public class RuleTests
+    {
+        private static COutputEleInfo Ele(string sName)
+        {
+            return new COutputEleInfo(TestUi.Element(sName, 1));
+        }
+
+        [Fact]
+        public void OutputListNumbersInsertsAfterTheGivenNumberAndDeletesByNumber()
+        {
+            COutputInfoList list = new COutputInfoList();
+            list.AddWithNum(Ele("A"));
+            list.AddWithNum(Ele("B"));
+            list.AddWithNum(Ele("C"));
+            list.InsertWithNum(Ele("D"), 0);
+            list.InsertWithNum(Ele("E"), 99);
+            Assert.Equal(new[] { "A", "D", "B", "C", "E" }, new[] { list[0], list[1], list[2], list[3], list[4] }.Select(i => i.GetName()));
+            Assert.Equal(3, list[1].CountNum);
+            list.DeleteElement(1);
+            Assert.Null(list.Find(1));
+            Assert.Equal(2, list.FindIndex(2));
+        }
+
+        [Fact]
+        public void InfoItemsKeepTheirCellsWhenResized()
+        {
+            CInfoItems items = new CInfoItems();
+            ((CPubKeyValueCell)items.cCellList[0]).sKText = "零件";
+            CInfoItems old = items.Copy();
+            items.LNum = 2;
+            items.VNum = 4;
+            items.SetIniInfoData(old);
+            Assert.Equal(8, items.cCellList.Count);
+            Assert.Equal("零件", ((CPubKeyValueCell)items.cCellList[0]).sKText);
+        }
+
+        [Fact]
+        public void DataClassesIgnoreAnUnknownSerializationVersion()
+        {
+            SerializationInfo info = new SerializationInfo(typeof(CInfoItems), new FormatterConverter());
+            Type tVer = typeof(CInfoItems).GetNestedType("enumInfoItems_Ver", System.Reflection.BindingFlags.NonPublic);
+            info.AddValue("enumInfoItems_Ver", Enum.ToObject(tVer, 99), tVer);
+            CInfoItems items = (CInfoItems)Activator.CreateInstance(typeof(CInfoItems),
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                new object[] { info, new StreamingContext() }, null);
+            Assert.Null(items.cCellList);
+        }
+
+        [Fact]
+        public void CellsRoundTripThroughBinaryFormatter()
+        {
+            CPubKeyValueCell cell = new CPubKeyValueCell(enumRecType.KeyValue) { recName = "KeyValue1", sKText = "零件", sVText = "P-01" };
+            BinaryFormatter b = new BinaryFormatter();
+            MemoryStream ms = new MemoryStream();
+            b.Serialize(ms, cell);
+            ms.Position = 0;
+            CPubKeyValueCell back = (CPubKeyValueCell)b.Deserialize(ms);
+            Assert.Equal("KeyValue1", back.recName);
+            Assert.Equal(enumRecType.KeyValue, back.recType);
+            Assert.Equal("P-01", back.sVText);
+        }
+
+        [Fact]
+        public void AliasesCarryValuesBetweenPreviewAndExcelCode()
+        {
+            // 结果列表(CDataDefine)的值由预览、Excel及导出按各自的名称判断
+            Assert.Equal(enumOutputType.IDealValue, enumOutputType.eOutputType_Actual);
+            Assert.Equal(enumOutputType.enumAct, enumOutputType.Actual);
+            Assert.Equal(enumMeaColType.enumX, enumMeaColType.eMeaColType_X);
+            Assert.Equal(enumSpanData_Mode.Mode_2, enumSpanData_Mode.Style2);
+            Assert.Equal(enumSpanData_Mode.Halfout, enumSpanData_Mode.ITEM_OUT);
+            Assert.Equal(enumPieceType.Title, enumPieceType.title);
+            Assert.Equal(enumPieceType.Output, enumPieceType.ColData);
+            Assert.Equal(enumRecType.tview, enumRecType.enumText);
+            Assert.Equal(enumPicLoca.Left, enumPicLoca.enumPL_Left);
+            Assert.Equal(enumPicLoca.PicLeft, enumPicLoca.enumLeft);
+            Assert.Equal(enumEleBaseType.eEleBaseTypePoint, CDataDefine.GetEleType(enumEleType.Circle));
+            Assert.Equal(enumEleBaseType.eEleBaseTypePic, CDataDefine.GetEleType(enumEleType.CutPicture));
+            Assert.Equal(enumEleBaseType.eEleBaseTypeText, CDataDefine.GetEleType(enumEleType.DisplayInfo));
+        }
+
+        [Fact]
+        public void WorksheetMergesTheLastColumnsWhenTheyDoNotDivideEvenly()
+        {
+            Excel.Application app = new Excel.Application();
+            Excel.Workbook book = app.Workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
+            CWorksheet sheet = new CWorksheet { worksheet = (Excel.Worksheet)book.Worksheets[1] };
+            CRange first = sheet.GetRange(1, 1, 0, 3, 10);
+            CRange last = sheet.GetRange(1, 1, 2, 3, 10);
+            Assert.Equal(3, first.range.Columns.Count);
+            Assert.Equal(4, last.range.Columns.Count);
+            Assert.Equal(true, last.range.MergeCells);
+            Assert.Null(sheet.GetRange(1, 1, 3, 3, 10));
+            app.Quit();
+        }
+
+        [Fact]
+        public void MissingOrBrokenFilesGiveAMessageNotAnException()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "rpt_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            string sInfo = "";
+            Assert.Null(new CReport_Data().OpenFile(sDir, "none", ref sInfo));
+            Assert.Equal("报告文件路径不存在", sInfo);
+            File.WriteAllText(sDir + @"\Data\" + "bad_Report.rep", "not a report");
+            Assert.Null(new CReport_Data().OpenFile(sDir, "bad", ref sInfo));
+            Assert.Equal("报告文件读取异常", sInfo);
+            File.WriteAllText(sDir + "\\bad.sty", "not a style");
+            Assert.NotNull(new CStyleData().IserOpen(sDir, "bad", ref sInfo));
+            Assert.Equal("报告样式读取异常!", sInfo);
+        }
+
+        [Fact]
+        public void LanguageFileGivesTextsDefaultsAndLearnsWhenAsked()
+        {
+            CLanguageInterface lang = new CLanguageInterface();
+            string sText = "名称";
+            lang.GetCurLangText("ReportDataDefine", "eOutputType", "eOutputType_Name", "eLanuage_en_US", ref sText, false);
+            Assert.Equal("Name", sText);
+            sText = "缺省";
+            lang.GetCurLangText("ReportDataDefine", "eOutputType", "NoSuchKey", "en_US", ref sText, false);
+            Assert.Equal("缺省", sText);
+
+            string sFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "zh_TC.xml");
+            File.Delete(sFile);
+            sText = "名稱";
+            lang.GetCurLangText("ReportDataDefine", "eOutputType", "eOutputType_Name", "zh_TC", ref sText, true);
+            sText = "?";
+            new CLanguageInterface().GetCurLangText("ReportDataDefine", "eOutputType", "eOutputType_Name", "zh_TC", ref sText, false);
+            File.Delete(sFile);
+            Assert.Equal("名稱", sText);
+        }
+    }
+}

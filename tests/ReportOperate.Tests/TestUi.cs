@@ -17,6 +17,11 @@ namespace ReportOperate.Tests
     internal static class TestUi
     {
         /// <summary>
+        /// 应答窗口时出现的异常(由测试结束时检查)
+        /// </summary>
+        public static Exception Failure;
+
+        /// <summary>
         /// 建立宿主窗口及报告控件
         /// </summary>
         public static Ctrl_ReportOperate NewReport(out Form host)
@@ -72,7 +77,8 @@ namespace ReportOperate.Tests
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
-                answer(form);
+                try { answer(form); }
+                catch (Exception ex) { Failure = ex; form.Close(); }
             };
             timer.Start();
         }
@@ -91,6 +97,70 @@ namespace ReportOperate.Tests
         public static void Click(Form form, string sName)
         {
             ((Button)form.Controls.Find(sName, true)[0]).PerformClick();
+        }
+
+        /// <summary>
+        /// 绘制页面(绘制时生成各栏与结果的区域)
+        /// </summary>
+        public static void Paint(Ctrl_ReportPage page)
+        {
+            using (Bitmap bmp = new Bitmap(page.Width, Math.Max(1, page.Height)))
+            {
+                page.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+            }
+        }
+
+        /// <summary>
+        /// 页面上某栏(标题、信息栏)的中心
+        /// </summary>
+        public static Point SpanCenter(Ctrl_ReportPage page, enumColType type)
+        {
+            Paint(page);
+            for (int i = 0; i < page.m_PubSpanList.Count; i++)
+            {
+                ReportOperate.PubData.mode.CPubSpanBase span = page.m_PubSpanList[i] as ReportOperate.PubData.mode.CPubSpanBase;
+                if (span != null && span.colType == type) return Center(span.rColRectangle);
+            }
+            throw new InvalidOperationException("no span " + type);
+        }
+
+        public static Point Center(Rectangle r)
+        {
+            return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        /// <summary>
+        /// 模拟在编辑框外按下鼠标左键(报告页的定时器据此提交编辑)
+        /// </summary>
+        public static void PressLeftOutside()
+        {
+            System.Reflection.FieldInfo state = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("MouseState", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            state.SetValue(null, MouseButtons.Left);
+            DateTime end = DateTime.Now.AddMilliseconds(200);
+            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+            state.SetValue(null, MouseButtons.None);
+        }
+
+        /// <summary>
+        /// 回答文件对话框：填入文件名并确定
+        /// </summary>
+        public static void AnswerFileDialog(string sPath)
+        {
+            WhenShown<Form>(f =>
+            {
+                List<Control> all = All(f);
+                ComboBox name = all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                name.Text = sPath;
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+            }, f => f.GetType().Name == "DialogForm");
+        }
+
+        public static List<Control> All(Control parent)
+        {
+            List<Control> list = new List<Control>();
+            foreach (Control c in parent.Controls) { list.Add(c); list.AddRange(All(c)); }
+            return list;
         }
 
         /// <summary>

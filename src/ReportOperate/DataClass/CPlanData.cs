@@ -195,7 +195,7 @@ namespace ReportOperate.DataClass
         public void Reset()
         {
             BackColor = ColorTranslator.ToWin32(Color.White);
-            ColNum = 4;
+            ColNum = 1;
             TopDis.ResetDef();
             LeftDis.ResetDef();
             BottomDis.ResetDef();

@@ -250,7 +250,7 @@ namespace ReportOperate.FormParts
             }
             CtrlComB_Ba_LineDis.Text = cStyleData.cPageStyle.DataLineH.ActulNum.ToString();
             CtrlPB_Ba_BackColor.BackColor = CDataDefine.GetEleType(cStyleData.cPageStyle.BackColor, Color.Black);
-            CtrlComB_Ba_ColNum.SelectedItem = cStyleData.cPageStyle.ColNum;
+            CtrlComB_Ba_ColNum.SelectedItem = cStyleData.cPageStyle.ColNum.ToString();
 
             CtrlComB_Ma_Top.Text = (cStyleData.cPageStyle.TopDis.ActulNum * 25.4 / CPubData.ToDouble(cGetScreenDPI.DpiY.ToString())).ToString(CPubData.ShowNumber);
             CtrlComB_Ma_Left.Text = (cStyleData.cPageStyle.LeftDis.ActulNum * 25.4 / CPubData.ToDouble(cGetScreenDPI.DpiX.ToString())).ToString(CPubData.ShowNumber);

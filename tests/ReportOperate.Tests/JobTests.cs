@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using Inspect_Model;
+using ReportOperate.DataClass;
+using ReportOperate.FormParts;
+using ReportOperate.conrol_rewrite;
+using Xunit;
+
+namespace ReportOperate.Tests
+{
+    /// <summary>
+    /// 各项功能(J1-J11)经报告控件完成
+    /// </summary>
+    public class JobTests : IDisposable
+    {
+        private readonly Form host;
+        private readonly Ctrl_ReportOperate report;
+        private readonly List<CExceptionBase> shown = new List<CExceptionBase>();
+        private readonly string sDir = Path.Combine(Path.GetTempPath(), "rpt_" + Guid.NewGuid().ToString("N"));
+
+        public JobTests()
+        {
+            CDataDefine.CurLang = enumLanuage.zh_CN;
+            CPubData.fpShowException = e => shown.Add(e);
+            Directory.CreateDirectory(sDir);
+            report = TestUi.NewReport(out host);
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            Exception ex = TestUi.Failure;
+            TestUi.Failure = null;
+            Assert.Null(ex);
+        }
+
+        private List<Ctrl_ReportPage> Pages { get { return TestUi.Pages(report); } }
+
+        private static List<COutputData> Elements(int nCount, int nItems)
+        {
+            return Enumerable.Range(1, nCount).Select(i => TestUi.Element("E" + i, nItems)).ToList();
+        }
+
+        /// <summary>
+        /// 右击第一页上第n个结果
+        /// </summary>
+        private void RightClickResult(int n, params string[] menuPath)
+        {
+            Ctrl_ReportPage page = Pages[0];
+            TestUi.Paint(page);
+            TestUi.RightClickMenu(page, TestUi.Center(page.m_InfoList[n].m_DrawArea), menuPath);
+        }
+
+        private List<string> Names(COutputInfoList list)
+        {
+            return Enumerable.Range(0, list.Count).Select(i => list[i].GetName()).ToList();
+        }
+
+        [Fact]
+        public void J1_ResultsFlowOntoFurtherPages()
+        {
+            report.AddOutputDatas(Elements(20, 4));
+            List<Ctrl_ReportPage> pages = Pages;
+            Assert.True(pages.Count >= 2);
+            Assert.NotNull(pages[0].m_RptTitle);
+            Assert.Null(pages[1].m_RptTitle);
+            Assert.Contains("E20", Names(pages.Last().m_InfoList));
+            int nItems = pages.Sum(p => Enumerable.Range(0, p.m_InfoList.Count).Sum(i => ((COutputEleInfo)p.m_InfoList[i]).EleData.cItemList.Count));
+            Assert.Equal(80, nItems);
+        }
+
+        [Fact]
+        public void J2_UpdateResultsClearsAndRefills()
+        {
+            report.AddOutputDatas(Elements(3, 1));
+            report.fpUpdateElementsToReport = () => report.AddOutputDatas(new List<COutputData> { TestUi.Element("New", 2) });
+            TestUi.AnswerMessageBox(DialogResult.Yes);
+            TestUi.RightClickMenu(Pages[0], new Point(5, 5), "更新结果列表");
+            Assert.Equal(new[] { "New" }, Names(Ctrl_ReportPage.ms_AllInfoList));
+        }
+
+        [Fact]
+        public void J3_TitleIsEditedInPlace()
+        {
+            Ctrl_ReportPage page = Pages[0];
+            TestUi.Paint(page);
+            CPubTextCellAccess title = new CPubTextCellAccess(page.m_RptTitle.m_MainTitle);
+            typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(page, new object[] { new MouseEventArgs(MouseButtons.Left, 2, title.Center.X, title.Center.Y, 0) });
+            TextBox box = page.Controls.OfType<TextBox>().Single();
+            box.Text = "检测报告";
+            TestUi.PressLeftOutside();
+            Assert.Equal("检测报告", page.m_RptTitle.m_MainTitle.sText);
+            Assert.Empty(page.Controls);
+        }
+
+        private class CPubTextCellAccess
+        {
+            public Point Center;
+            public CPubTextCellAccess(ReportOperate.PubData.mode.CPubTextCell cell) { Center = TestUi.Center(cell.rRec); }
+        }
+
+        [Fact]
+        public void J4_InfoDialogOkChangesTheInfoStyle()
+        {
+            Ctrl_ReportPage page = Pages[0];
+            TestUi.WhenShown<Form_Info>(f =>
+            {
+                f.Controls.Find("CtrlComB_Bo_Thick", true)[0].Text = "3";
+                TestUi.Click(f, "CtrlBut_OK");
+            });
+            TestUi.RightClickMenu(page, TestUi.SpanCenter(page, enumColType.Info), "设置对象");
+            Assert.Equal(3, Pages[0].m_RptInfo.m_InfoStyle.BorderThick);
+        }
+
+        [Fact]
+        public void J5_InfoTableIsResizedKeepingItsCells()
+        {
+            CRpt_InfoItem info = Pages[0].m_RptInfo;
+            ((ReportOperate.PubData.mode.CPubKeyValueCell)info.m_InfoItems.cCellList[0]).sKText = "零件";
+            TestUi.WhenShown<Form>(f =>
+            {
+                Ctrl_InfoLine line = TestUi.All(f).OfType<Ctrl_InfoLine>().First();
+                line.def_CreateSquare(4, 2);
+                line.def_IsSquareApply();
+            }, f => TestUi.All(f).OfType<Ctrl_InfoLine>().Any());
+            report.ShowInfoLine();
+            info = Pages[0].m_RptInfo;
+            Assert.Equal(4, info.m_InfoItems.LNum);
+            Assert.Equal(2, info.m_InfoItems.VNum);
+            Assert.Equal(8, info.m_InfoItems.cCellList.Count);
+            Assert.Equal("零件", ((ReportOperate.PubData.mode.CPubKeyValueCell)info.m_InfoItems.cCellList[0]).sKText);
+        }
+
+        [Fact]
+        public void J6_DeleteOneResultThenClearAll()
+        {
+            report.AddOutputDatas(Elements(3, 1));
+            RightClickResult(1, "删除");
+            Assert.Equal(new[] { "E1", "E3" }, Names(Ctrl_ReportPage.ms_AllInfoList));
+            TestUi.RightClickMenu(Pages[0], new Point(5, 5), "清空");
+            Assert.Equal(0, Ctrl_ReportPage.ms_AllInfoList.Count);
+            Assert.Equal(0, Pages[0].m_InfoList.Count);
+        }
+
+        [Fact]
+        public void J7_PictureAndTipAreInsertedAfterTheClickedResult()
+        {
+            report.AddOutputDatas(Elements(2, 1));
+            string sPic = Path.Combine(sDir, "shot.png");
+            using (Bitmap bmp = new Bitmap(40, 30)) bmp.Save(sPic);
+            TestUi.AnswerFileDialog(sPic);
+            TestUi.WhenShown<Form_CutPicture>(f => TestUi.Click(f, "CtrlBut_OK"));
+            RightClickResult(0, "插入", "截图");
+            COutputInfoList list = Ctrl_ReportPage.ms_AllInfoList;
+            Assert.IsType<COutputOtherCutPictureInfo>(list[1]);
+            Assert.Equal(sPic, list[1].outDataBase.sOutputValue);
+
+            TestUi.WhenShown<Form>(f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = "注意";
+                f.AcceptButton = null;
+                f.DialogResult = DialogResult.OK;
+            }, f => f.Text == "报告显示信息");
+            TestUi.WhenShown<Form_TipInfo>(f => TestUi.Click(f, "CtrlBut_OK"));
+            RightClickResult(2, "插入", "报告显示信息");
+            list = Ctrl_ReportPage.ms_AllInfoList;
+            Assert.IsType<COutputOtherTipInfomationInfo>(list[3]);
+            Assert.Equal("注意", list[3].outDataBase.sOutputValue);
+            Assert.True(Pages.Sum(p => p.m_InfoList.Count) >= 4);
+        }
+
+        [Fact]
+        public void J8_StyleIsAppliedSavedAndLoaded()
+        {
+            string sSaved = Path.Combine(sDir, "style") + "\\" + "A4" + ".sty";
+            TestUi.WhenShown<Form_StyleSet>(f =>
+            {
+                f.Controls.Find("CtrlTB_HI_Front", true)[0].Text = "样式一";
+                TestUi.Click(f, "CtrlBut_Apply");
+                Assert.Equal("样式一", Ctrl_ReportPage.ms_RptStyle.cHeadFootStyle.HTextFront);
+                TestUi.WhenShown<Form_SaveAs>(s =>
+                {
+                    s.Controls.Find("CtrlTB_ProPath", true)[0].Text = Path.Combine(sDir, "style");
+                    s.Controls.Find("CtrlTB_ProName", true)[0].Text = "A4";
+                    TestUi.Click(s, "CtrlBut_OK");
+                });
+                TestUi.Click(f, "CtrlBut_SaveAs");
+                f.Controls.Find("CtrlTB_HI_Front", true)[0].Text = "样式二";
+                TestUi.Click(f, "CtrlBut_Apply");
+                TestUi.AnswerFileDialog(sSaved);
+                TestUi.Click(f, "CtrlBut_load");
+                TestUi.Click(f, "CtrlBut_Cancel");
+            });
+            report.ShowStyleForm();
+            Assert.True(File.Exists(sSaved));
+            Assert.Equal("样式一", Ctrl_ReportPage.ms_RptStyle.cHeadFootStyle.HTextFront);
+        }
+
+        [Fact]
+        public void J9_EnglishShowsEnglishColumnNamesAndUnits()
+        {
+            try
+            {
+                TestUi.WhenShown<Form_StyleSet>(f =>
+                {
+                    ComboBox lang = (ComboBox)f.Controls.Find("CtruCComb_Co_Language", true)[0];
+                    lang.SelectedIndex = lang.Items.Cast<object>().ToList().FindIndex(o => o.ToString().Contains("英文"));
+                    TestUi.Click(f, "CtrlBut_Apply");
+                    TestUi.Click(f, "CtrlBut_Cancel");
+                });
+                report.ShowStyleForm();
+                Assert.Equal(enumLanuage.en_US, Ctrl_ReportPage.ms_RptStyle.cPageStyle.language);
+                Assert.Equal("Actual", CDataDefine.GetItemDisValue(enumOutputType.eOutputType_Actual));
+                Assert.Equal("Left", CDataDefine.GetAlignDisValue(StringAlignment.Near));
+                Assert.Equal("Millimeter", CDataDefine.GetUnitDisValue(enumUnit.MM));
+            }
+            finally
+            {
+                CDataDefine.CurLang = enumLanuage.zh_CN;
+            }
+        }
+
+        [Fact]
+        public void J10_ReportIsSavedAndOpenedAgain()
+        {
+            List<COutputData> datas = Elements(2, 3);
+            datas[1].cMeaPnts.Add(new CMeaPoint { X = 1.5 });
+            report.AddOutputDatas(datas);
+            Assert.True(report.SaveReport(sDir, "P1"));
+            Form other;
+            Ctrl_ReportOperate opened = TestUi.NewReport(out other);
+            string sInfo = "";
+            Assert.True(opened.OpenReport(sDir, "P1", ref sInfo));
+            COutputInfoList list = Ctrl_ReportPage.ms_AllInfoList;
+            Assert.Equal(new[] { "E1", "E2" }, Names(list));
+            COutputData e2 = ((COutputEleInfo)list[1]).EleData;
+            Assert.Equal(3, e2.cItemList.Count);
+            Assert.Equal(11.01, e2.cItemList[1].dActual);
+            Assert.Equal(1.5, e2.cMeaPnts[0].X);
+            other.Dispose();
+        }
+
+        [Fact]
+        public void J11_ExcelAndPdfExports()
+        {
+            report.AddOutputDatas(Elements(12, 4));
+            string sXlsx = Path.Combine(sDir, "r.xlsx");
+            Assert.Equal(0, report.ExportExcel(sXlsx));
+            using (XLWorkbook book = new XLWorkbook(sXlsx))
+            {
+                IXLWorksheet sheet = book.Worksheets.First();
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "E12");
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "实测值");
+                Assert.NotEmpty(sheet.MergedRanges);
+            }
+            string sPdf = Path.Combine(sDir, "r.pdf");
+            Assert.Equal(0, report.ExportPDF(sPdf));
+            string sText = File.ReadAllText(sPdf, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            Assert.Equal(Pages.Count, Regex.Matches(sText, @"/Type\s*/Page\b").Count);
+        }
+    }
+}

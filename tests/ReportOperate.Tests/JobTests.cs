@@ -253,6 +253,7 @@ namespace ReportOperate.Tests
             report.AddOutputDatas(Elements(12, 4));
             string sXlsx = Path.Combine(sDir, "r.xlsx");
             Assert.Equal(0, report.ExportExcel(sXlsx));
+            Assert.Equal(0, report.ExportExcel(sXlsx));
             using (XLWorkbook book = new XLWorkbook(sXlsx))
             {
                 IXLWorksheet sheet = book.Worksheets.First();
@@ -264,6 +265,91 @@ namespace ReportOperate.Tests
             Assert.Equal(0, report.ExportPDF(sPdf));
             string sText = File.ReadAllText(sPdf, System.Text.Encoding.GetEncoding("ISO-8859-1"));
             Assert.Equal(Pages.Count, Regex.Matches(sText, @"/Type\s*/Page\b").Count);
+        }
+    }
+}
+
+namespace ReportOperate.Tests
+{
+    /// <summary>
+    /// 报告页的分页规则与样式窗口的边距检查
+    /// </summary>
+    public class PageRuleTests
+    {
+        [Theory]
+        [InlineData(enumSpanData_Mode.Mode_1, 2)]
+        [InlineData(enumSpanData_Mode.Mode_2, 1)]
+        [InlineData(enumSpanData_Mode.Mode_4, 0)]
+        public void FullPageKeepsWhatFitsAndReturnsTheRemainder(enumSpanData_Mode eMode, int nHeadRows)
+        {
+            Ctrl_ReportPage.ms_RptStyle = new CStyleData();
+            Ctrl_ReportPage.ms_AllInfoList = new COutputInfoList();
+            using (Ctrl_ReportPage page = new Ctrl_ReportPage())
+            {
+                page.Reset(1);
+                page.Set_RptTitleData(null, null);
+                int nRows = (int)(page.Get_RptPageRemain() / Ctrl_ReportPage.ms_RptStyle.cPageStyle.DataLineH.Num + 0.5);
+                COutputEleInfo ele = new COutputEleInfo(TestUi.Element("Big", nRows + 5));
+                ele.EleStyle.ePubSpanData_Mode = eMode;
+                COutputInfoBase remain = null;
+                Assert.Equal(enumPageDisState.EleDisPart, page.Add_RptOutInfo(ele, ref remain));
+                Assert.Equal(nRows - nHeadRows, ((COutputEleInfo)page.m_InfoList[0]).EleData.cItemList.Count);
+                Assert.Equal(5 + nHeadRows, ((COutputEleInfo)remain).EleData.cItemList.Count);
+                Assert.Equal("Big_" + (nRows - nHeadRows), ((COutputEleInfo)remain).EleData.cItemList[0].sName);
+            }
+        }
+
+        [Fact]
+        public void MergedColumnLayoutTakesOneRowPerOutputColumn()
+        {
+            Ctrl_ReportPage.ms_RptStyle = new CStyleData();
+            Ctrl_ReportPage.ms_AllInfoList = new COutputInfoList();
+            using (Ctrl_ReportPage page = new Ctrl_ReportPage())
+            {
+                page.Reset(1);
+                COutputEleInfo ele = new COutputEleInfo(TestUi.Element("M3", 40));
+                ele.EleStyle.ePubSpanData_Mode = enumSpanData_Mode.Mode_3;
+                COutputInfoBase remain = null;
+                Assert.Equal(enumPageDisState.EleDisAll, page.Add_RptOutInfo(ele, ref remain));
+                Assert.Equal(40, ((COutputEleInfo)page.m_InfoList[0]).EleData.cItemList.Count);
+            }
+        }
+
+        [Fact]
+        public void MarginBelowTheMinimumIsRaisedWithAMessage()
+        {
+            List<CExceptionBase> shown = new List<CExceptionBase>();
+            CPubData.fpShowException = e => shown.Add(e);
+            using (Form_StyleSet form = new Form_StyleSet())
+            {
+                form.SetStyleData(new CStyleData());
+                form.ResetData();
+                form.Show();
+                form.CtrlComB_Ma_Top.Text = "0";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form.CtrlComB_Ma_Top, new object[] { EventArgs.Empty });
+                Assert.Single(shown);
+                Assert.StartsWith("边距不能小于", shown[0].Message);
+                Assert.True(CPubData.ToDouble(form.CtrlComB_Ma_Top.Text) > 0);
+            }
+        }
+
+        [Fact]
+        public void EveryDialogOpens()
+        {
+            Form[] forms = { new Form_StyleSet(), new Form_DataInfo(), new Form_Info(), new Form_TipInfo(), new Form_CutPicture(), new Form_SaveAs(), new Form_Title() };
+            foreach (Form form in forms)
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Dispose();
+            }
+            using (Form form = new Form())
+            {
+                form.Controls.Add(new Ctrl_InfoLine());
+                form.Show();
+                Application.DoEvents();
+            }
         }
     }
 }

@@ -819,7 +819,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
-            return nAllH + nHight * nPntRowNum;
+            return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
         /// <summary>
@@ -1074,7 +1074,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
-            return nAllH + nHight * nPntRowNum;
+            return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
         /// <summary>
@@ -1348,7 +1348,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
-            return nAllH + nHight * nPntRowNum;
+            return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
         /// <summary>
@@ -1561,7 +1561,24 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
-            return nAllH + nHight * nPntRowNum;
+            return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
+        }
+
+        /// <summary>
+        /// 在结果表格下方绘制测点(测点表及测点图)，返回所占高度
+        /// </summary>
+        private int Draw_MeaPnts(Graphics g, COutputEleInfo pEleOut, int nHight, int nPntRowNum)
+        {
+            if (nPntRowNum > 0)
+            {
+                Rectangle rec = pEleOut.m_DrawArea;
+                CPubMeaPntsPiece piece = new CPubMeaPntsPiece(enumPieceType.MeasPntData);
+                piece.SetMeaPntsParams(pEleOut, new Rectangle(rec.X, rec.Bottom, rec.Width, nHight * nPntRowNum),
+                    enumPieceType.MeasPntData, enumPieceType.MeasPntData.ToString() + 1, enumMeaPntsPiece_Mode.versionMode_201902);
+                piece.SetDrawFrame(g);
+                piece.SetDrawText(g);
+            }
+            return nHight * nPntRowNum;
         }
 
         /// <summary>

@@ -233,6 +233,7 @@ namespace ReportOperate.Tests
             List<COutputData> datas = Elements(2, 3);
             datas[1].cMeaPnts.Add(new CMeaPoint { X = 1.5 });
             report.AddOutputDatas(datas);
+            ((ReportOperate.PubData.mode.CPubKeyValueCell)Pages[0].m_RptInfo.m_InfoItems.cCellList[1]).sVText = "P-01";
             Assert.True(report.SaveReport(sDir, "P1"));
             Form other;
             Ctrl_ReportOperate opened = TestUi.NewReport(out other);
@@ -244,6 +245,7 @@ namespace ReportOperate.Tests
             Assert.Equal(3, e2.cItemList.Count);
             Assert.Equal(11.01, e2.cItemList[1].dActual);
             Assert.Equal(1.5, e2.cMeaPnts[0].X);
+            Assert.Equal("P-01", ((ReportOperate.PubData.mode.CPubKeyValueCell)TestUi.Pages(opened)[0].m_RptInfo.m_InfoItems.cCellList[1]).sVText);
             other.Dispose();
         }
 

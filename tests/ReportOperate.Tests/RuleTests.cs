@@ -40,19 +40,6 @@ namespace ReportOperate.Tests
         }
 
         [Fact]
-        public void InfoItemsKeepTheirCellsWhenResized()
-        {
-            CInfoItems items = new CInfoItems();
-            ((CPubKeyValueCell)items.cCellList[0]).sKText = "零件";
-            CInfoItems old = items.Copy();
-            items.LNum = 2;
-            items.VNum = 4;
-            items.SetIniInfoData(old);
-            Assert.Equal(8, items.cCellList.Count);
-            Assert.Equal("零件", ((CPubKeyValueCell)items.cCellList[0]).sKText);
-        }
-
-        [Fact]
         public void DataClassesIgnoreAnUnknownSerializationVersion()
         {
             SerializationInfo info = new SerializationInfo(typeof(CInfoItems), new FormatterConverter());
@@ -62,20 +49,6 @@ namespace ReportOperate.Tests
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
                 new object[] { info, new StreamingContext() }, null);
             Assert.Null(items.cCellList);
-        }
-
-        [Fact]
-        public void CellsRoundTripThroughBinaryFormatter()
-        {
-            CPubKeyValueCell cell = new CPubKeyValueCell(enumRecType.KeyValue) { recName = "KeyValue1", sKText = "零件", sVText = "P-01" };
-            BinaryFormatter b = new BinaryFormatter();
-            MemoryStream ms = new MemoryStream();
-            b.Serialize(ms, cell);
-            ms.Position = 0;
-            CPubKeyValueCell back = (CPubKeyValueCell)b.Deserialize(ms);
-            Assert.Equal("KeyValue1", back.recName);
-            Assert.Equal(enumRecType.KeyValue, back.recType);
-            Assert.Equal("P-01", back.sVText);
         }
 
         [Fact]

@@ -26,12 +26,8 @@ namespace Inspect_Model
         public COutputStyle()
         {
             ePubSpanData_Mode = enumSpanData_Mode.Style2;
-            eOutList = new List<enumOutputType> { enumOutputType.eOutputType_Name, enumOutputType.eOutputType_Actual,
-                enumOutputType.eOutputType_Normal, enumOutputType.eOutputType_Dev, enumOutputType.eOutputType_UpTol,
-                enumOutputType.eOutputType_DnTol, enumOutputType.eOutputType_State };
-            eMeaPnts = new List<enumMeaColType> { enumMeaColType.eMeaColType_Index, enumMeaColType.eMeaColType_Type,
-                enumMeaColType.eMeaColType_X, enumMeaColType.eMeaColType_Y, enumMeaColType.eMeaColType_Z,
-                enumMeaColType.eMeaColType_I, enumMeaColType.eMeaColType_J, enumMeaColType.eMeaColType_K };
+            eOutList = new List<enumOutputType>(ReportOperate.DataClass.CDataDefine.eOutList);
+            eMeaPnts = new List<enumMeaColType>(ReportOperate.DataClass.CDataDefine.MeaPnts);
             cFormAppear = new CFormAppearData();
             cOutTit = new COutTitStyle();
             cOutColName = new COutDataTextStyle();

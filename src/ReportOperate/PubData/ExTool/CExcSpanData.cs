@@ -40,7 +40,7 @@ namespace ReportOperate.PubData.ExTool
             }
             enumEleType eType = outputData.outDataBase.cTitle.eType;
             // 判断数据的种类， 分配不同的数据片段
-            if ((eType >= enumEleType.Variance && eType <= enumEleType.MaxTan) || (eType == (enumEleType)(-1)))
+            if (CDataDefine.GetEleType(eType) == enumEleBaseType.eEleBaseTypePoint)
             {
                 COutputEleInfo cOut = outputData as COutputEleInfo;
                 COutputData cOutData = cOut.EleData;
@@ -205,7 +205,7 @@ namespace ReportOperate.PubData.ExTool
             }
             enumEleType eType = outputData.outDataBase.cTitle.eType;
             // 判断数据的种类， 结果表才有外边框
-            if ((eType >= enumEleType.Variance && eType <= enumEleType.MaxTan) || (eType == (enumEleType)(-1)))
+            if (CDataDefine.GetEleType(eType) == enumEleBaseType.eEleBaseTypePoint)
             {
                 CFormAppearData cFormAppear = (outputData as COutputEleInfo).EleStyle.cFormAppear;
                 if (cFormAppear.eBorderStyle == enumBorderStyle.SINGLE_LINE)

@@ -99,7 +99,7 @@ namespace ReportHost
                 dlg.Filter = "报告文件|*_Report.rep|所有文件|*.*";
                 if (dlg.ShowDialog(this) != DialogResult.OK) return;
                 string sPath = dlg.FileName.EndsWith("_Report.rep") ? dlg.FileName.Substring(0, dlg.FileName.Length - 11) : dlg.FileName;
-                int nData = sPath.LastIndexOf(@"\Data\");
+                int nData = sPath.LastIndexOf(Path.DirectorySeparatorChar + "Data" + Path.DirectorySeparatorChar);
                 string sFolder = nData >= 0 ? sPath.Substring(0, nData) : Path.GetDirectoryName(sPath);
                 string sName = nData >= 0 ? sPath.Substring(nData + 6) : Path.GetFileNameWithoutExtension(sPath);
                 string sInfo = "";

@@ -179,7 +179,7 @@ namespace ReportOperate.Tests
         [Fact]
         public void J8_StyleIsAppliedSavedAndLoaded()
         {
-            string sSaved = Path.Combine(sDir, "style") + "\\" + "A4" + ".sty";
+            string sSaved = Path.Combine(Directory.CreateDirectory(Path.Combine(sDir, "style")).FullName, "A4.sty");
             TestUi.WhenShown<Form_StyleSet>(f =>
             {
                 f.Controls.Find("CtrlTB_HI_Front", true)[0].Text = "样式一";
@@ -235,6 +235,7 @@ namespace ReportOperate.Tests
             report.AddOutputDatas(datas);
             ((ReportOperate.PubData.mode.CPubKeyValueCell)Pages[0].m_RptInfo.m_InfoItems.cCellList[1]).sVText = "P-01";
             Assert.True(report.SaveReport(sDir, "P1"));
+            Assert.True(File.Exists(Path.Combine(sDir, "Data", "P1_Report.rep")));
             Form other;
             Ctrl_ReportOperate opened = TestUi.NewReport(out other);
             string sInfo = "";

@@ -93,10 +93,10 @@ namespace ReportOperate.Tests
             string sInfo = "";
             Assert.Null(new CReport_Data().OpenFile(sDir, "none", ref sInfo));
             Assert.Equal("报告文件路径不存在", sInfo);
-            File.WriteAllText(sDir + @"\Data\" + "bad_Report.rep", "not a report");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(sDir, "Data")).FullName, "bad_Report.rep"), "not a report");
             Assert.Null(new CReport_Data().OpenFile(sDir, "bad", ref sInfo));
             Assert.Equal("报告文件读取异常", sInfo);
-            File.WriteAllText(sDir + "\\bad.sty", "not a style");
+            File.WriteAllText(Path.Combine(sDir, "bad.sty"), "not a style");
             Assert.NotNull(new CStyleData().IserOpen(sDir, "bad", ref sInfo));
             Assert.Equal("报告样式读取异常!", sInfo);
         }

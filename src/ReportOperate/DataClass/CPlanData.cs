@@ -72,7 +72,7 @@ namespace ReportOperate.DataClass
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") { return false; }
             Stream flowFile = null;
             BinaryFormatter format = new BinaryFormatter();
-            string fileName = ProFolPath + "\\" + ProName + Stylefix;
+            string fileName = Path.Combine(ProFolPath, ProName + Stylefix);
             if (File.Exists(fileName))
             {
                 File.Delete(fileName);
@@ -90,7 +90,7 @@ namespace ReportOperate.DataClass
             Stream flowFile = null;
             BinaryFormatter format = new BinaryFormatter();
             format.Binder = new StyleDataBinder();
-            string filenamesdf = ProFolPath + "\\" + ProName + Stylefix;
+            string filenamesdf = Path.Combine(ProFolPath, ProName + Stylefix);
             if (File.Exists(filenamesdf))
             {
                 CStyleData cData = null;

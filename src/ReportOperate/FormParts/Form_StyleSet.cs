@@ -422,8 +422,8 @@ namespace ReportOperate.FormParts
             this.Cursor = Cursors.WaitCursor;
             if (CtrlOFD_Open.ShowDialog() == DialogResult.OK)
             {
-                ProFolder_Path = CtrlOFD_Open.FileName.Substring(0, CtrlOFD_Open.FileName.LastIndexOf('\\'));
-                ProName = CtrlOFD_Open.FileName.Substring(CtrlOFD_Open.FileName.LastIndexOf('\\') + 1).ToString().Replace(".sty", "");
+                ProFolder_Path = System.IO.Path.GetDirectoryName(CtrlOFD_Open.FileName);
+                ProName = System.IO.Path.GetFileNameWithoutExtension(CtrlOFD_Open.FileName);
             }
 
             if (ProFolder_Path == null || ProFolder_Path == "" || ProName == null || ProName == "")

@@ -84,10 +84,11 @@ namespace ReportOperate
         }
 
         /// <summary>
-        /// 保存报告(工程路径\Data\工程名_Report.rep)
+        /// 保存报告(工程路径\Data\工程名_Report.rep，没有Data目录时先建立)
         /// </summary>
         public bool SaveReport(string sProFolPath, string sProName)
         {
+            if (!string.IsNullOrEmpty(sProFolPath)) Directory.CreateDirectory(Path.Combine(sProFolPath, "Data"));
             return m_RptData.SaveFile(sProFolPath, sProName);
         }
 

@@ -450,7 +450,7 @@ namespace ReportOperate.DataClass
             BinaryFormatter b = new BinaryFormatter();
 
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return false;
-            string sFileName = ProFolPath + @"\Data\" + ProName + "_Report.rep";
+            string sFileName = Path.Combine(ProFolPath, "Data", ProName + "_Report.rep");
             if (File.Exists(sFileName) == true)
             {
                 File.Delete(sFileName);
@@ -561,7 +561,7 @@ namespace ReportOperate.DataClass
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return null;
             System.IO.Stream stream = null;
             BinaryFormatter b = new BinaryFormatter();
-            string sFileName = ProFolPath + @"\Data\" + ProName + "_Report.rep";
+            string sFileName = Path.Combine(ProFolPath, "Data", ProName + "_Report.rep");
             CReport_Data structFile = null;
             if (File.Exists(sFileName))
             {

@@ -194,7 +194,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if(i == itemList.Count-1)
                             {
@@ -239,7 +239,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -268,7 +268,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
-                                baseC++;
+                                baseC += itemC;
                                 CRange cRowRange = null;
                                 if (i == itemList.Count - 1)
                                 {
@@ -290,7 +290,7 @@ namespace ReportOperate.PubData.mode
                                 cAccessCell.Scale = (double)((cEle.dUpTol - cEle.dDnTol) / 9f);
                                 cAccessCell.AxisVernier = cEle.nDevDegree;
                                 cAccessCell.evalItemStyle = cStyle.cFormAppear.eEvalItem;
-                                baseC++;
+                                baseC += itemC;
                                 CRange cRowRange = null;
                                 if (i == itemList.Count - 1)
                                 {
@@ -330,7 +330,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -368,7 +368,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -406,7 +406,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -444,7 +444,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -482,7 +482,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -520,7 +520,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -558,7 +558,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -596,7 +596,7 @@ namespace ReportOperate.PubData.mode
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            baseC++;
+                            baseC += itemC;
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
@@ -1051,7 +1051,7 @@ namespace ReportOperate.PubData.mode
                         cCell.fFont = cStyle.cOutData.TextFont;
                         cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                     }
-                    baseC++;
+                    baseC += itemC;
                     CRange cRowRange = null;
                     if (i == itemList.Count - 1)
                     {

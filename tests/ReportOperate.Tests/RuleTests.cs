@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Inspect_Model;
@@ -8,6 +10,7 @@ using Language_Interface;
 using ReportOperate.DataClass;
 using ReportOperate.PubData.mode;
 using ReportOperate.util;
+using ClosedXML.Excel;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -83,6 +86,41 @@ namespace ReportOperate.Tests
             Assert.Equal(true, last.range.MergeCells);
             Assert.Null(sheet.GetRange(1, 1, 3, 3, 10));
             app.Quit();
+        }
+
+        [Fact]
+        public void PrintVersionKeepsResultColumnsApartEveryPointAndTheScreenPages()
+        {
+            System.Windows.Forms.Form host;
+            Ctrl_ReportOperate report = TestUi.NewReport(out host);
+            List<COutputData> datas = Enumerable.Range(1, 33).Select(i => TestUi.Element("E" + i, i % 8 == 0 ? 12 : 3)).ToList();
+            datas[4].cMeaPnts.isDisMeaPnts = true;
+            for (int i = 1; i <= 8; i++) datas[4].cMeaPnts.Add(new CMeaPoint { X = 100 + i });
+            report.AddOutputDatas(datas);
+            List<Ctrl_ReportPage> pages = TestUi.Pages(report);
+            FileExport export = new FileExport();
+            export.SetData((CWorkData)typeof(Ctrl_ReportOperate).GetMethod("GetWorkData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, null), pages);
+            string sFile = Path.Combine(Path.GetTempPath(), "rpt_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Assert.Equal(0, export.ExportToFile(sFile, enumExportType.Excel, 1, pages.Count));
+            host.Dispose();
+            using (XLWorkbook book = new XLWorkbook(sFile))
+            {
+                IXLWorksheet sheet = book.Worksheets.First();
+                int nRow = sheet.CellsUsed().First(c => c.GetString() == "E2_1").Address.RowNumber;
+                List<IXLRange> cells = sheet.MergedRanges.Where(m => m.FirstRow().RowNumber() == nRow).OrderBy(m => m.FirstColumn().ColumnNumber()).ToList();
+                Assert.Equal(CDataDefine.eOutList.Count, cells.Count);
+                for (int i = 1; i < cells.Count; i++) Assert.True(cells[i].FirstColumn().ColumnNumber() > cells[i - 1].LastColumn().ColumnNumber());
+                Assert.Single(cells.Take(cells.Count - 1).Select(m => m.ColumnCount()).Distinct());
+                Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "108.000");
+                List<int> breaks = sheet.PageSetup.RowBreaks.ToList();
+                for (int p = 1; p < pages.Count; p++)
+                {
+                    COutputInfoList list = pages[p].m_InfoList;
+                    COutputInfoList last = pages[p - 1].m_InfoList;
+                    string sFirst = list[list[0].CountNum == last[last.Count - 1].CountNum ? 1 : 0].GetName();
+                    Assert.Contains(sheet.Row(breaks[p - 1] + 2).CellsUsed(), c => c.GetString() == sFirst);
+                }
+            }
         }
 
         [Fact]

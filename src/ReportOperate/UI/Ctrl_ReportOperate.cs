@@ -240,7 +240,7 @@ namespace ReportOperate
             }
             for (int i = 0; i < m_PageList.Count; i++)
             {
-                m_PageList[i].RowNum = GetPageRowNum(m_PageList[i]);
+                m_PageList[i].RowNum = GetPageRowNum(i);
                 m_PageList[i].Invalidate();
             }
             CtrlPnl_Pages.Size = new Size(page.Width, (page.Height + PageSpan) * nPage);
@@ -281,14 +281,21 @@ namespace ReportOperate
         }
 
         /// <summary>
-        /// 报告页所占的Excel行数(标题2行、信息栏、表头1行及各结果行)，导出时据此分页
+        /// 第nPage页所占的Excel行数(标题2行、信息栏、表头1行及本页开始的各结果)，导出时据此分页：
+        /// 与FileExport.SetData一致，结果整个算在其开始的页上，续页部分不计
         /// </summary>
-        private int GetPageRowNum(Ctrl_ReportPage page)
+        private int GetPageRowNum(int nPage)
         {
+            Ctrl_ReportPage page = m_PageList[nPage];
+            COutputInfoList cLast = nPage > 0 ? m_PageList[nPage - 1].m_InfoList : null;
             int nRow = (page.PageNum == 1) ? 3 + m_RptData.m_RptInfo.m_InfoItems.VNum : 1;
             for (int i = 0; i < page.m_InfoList.Count; i++)
             {
-                COutputInfoBase cInfo = page.m_InfoList[i];
+                COutputInfoBase cInfo = m_RptData.m_OutInfoList.Find(page.m_InfoList[i].CountNum);
+                if (i == 0 && cLast != null && cLast.Count > 0 && cLast[cLast.Count - 1].CountNum == cInfo.CountNum)
+                {
+                    continue;
+                }
                 if (cInfo is COutputOtherCutPictureInfo)
                 {
                     nRow += (cInfo as COutputOtherCutPictureInfo).PicStyle.LineNum;
@@ -307,7 +314,7 @@ namespace ReportOperate
                         case enumSpanData_Mode.Mode_3: nRow += cEle.EleStyle.eOutList.Count + 1; break;
                         case enumSpanData_Mode.Mode_4: nRow += cEle.EleData.cItemList.Count; break;
                     }
-                    if (cEle.EleData.cMeaPnts.isDisMeaPnts && cEle.EleData.cMeaPnts.Count > 0)
+                    if (cEle.EleData.cMeaPnts.isDisMeaPnts)
                     {
                         nRow += cEle.EleData.cMeaPnts.Count + 1 + CDataDefine.GetDisPntPicLineNum(cEle.EleData.cMeaPnts.cMeaPntsPic);
                     }

@@ -76,6 +76,7 @@ namespace ReportOperate.PubData.mode
             int LetTopMar = AddedHei + 1;
             int LetLetMar = 1;
             int PntPicLineNum = DataClass.CDataDefine.GetDisPntPicLineNum(outEle.EleData.cMeaPnts.cMeaPntsPic);
+            if (PntPicLineNum <= 0) return;    // 没有测点图片时不合并
             int RigButMar = AddedHei + PntPicLineNum;
             int RigRigMar = cRange.GetCount(CRange.enumRegion.Column);
             CRange meaPntsRng = worksheet.GetRange(LetTopMar, LetLetMar, RigButMar, RigRigMar, cRange);

@@ -71,12 +71,11 @@ namespace Inspect_Model
         }
 
         /// <summary>
-        /// 字符串转整数，无法转换时为0
+        /// 字符串转整数(小数取四舍五入后的整数)，无法转换时为0
         /// </summary>
         public static int ToInt(string s)
         {
-            int n;
-            return int.TryParse(s, out n) ? n : 0;
+            return (int)Math.Round(ToDouble(s), MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -27,7 +27,8 @@ namespace ReportOperate.Tests
         public void BadNumbersParseAsZero()
         {
             Assert.Equal(0, CPubData.ToDouble("abc"));
-            Assert.Equal(0, CPubData.ToInt("1.5"));
+            Assert.Equal(0, CPubData.ToInt("abc"));
+            Assert.Equal(23, CPubData.ToInt("22.5"));
             Assert.Equal(2.5, CPubData.ToDouble("2.5"));
         }
     }

@@ -141,8 +141,14 @@ namespace ReportOperate.Tests
         [Fact]
         public void J6_DeleteOneResultThenClearAll()
         {
-            report.AddOutputDatas(Elements(3, 1));
-            RightClickResult(1, "删除");
+            List<COutputData> datas = Elements(3, 1);
+            datas[1].cMeaPnts.isDisMeaPnts = true;
+            datas[1].cMeaPnts.Add(new CMeaPoint { X = 1 });
+            report.AddOutputDatas(datas);
+            Ctrl_ReportPage page = Pages[0];
+            TestUi.Paint(page);
+            Rectangle next = page.m_InfoList[2].m_DrawArea;
+            TestUi.RightClickMenu(page, new Point(next.X + next.Width / 2, next.Y - 6), "删除");
             Assert.Equal(new[] { "E1", "E3" }, Names(Ctrl_ReportPage.ms_AllInfoList));
             TestUi.RightClickMenu(Pages[0], new Point(5, 5), "清空");
             Assert.Equal(0, Ctrl_ReportPage.ms_AllInfoList.Count);
@@ -154,13 +160,28 @@ namespace ReportOperate.Tests
         {
             report.AddOutputDatas(Elements(2, 1));
             string sPic = Path.Combine(sDir, "shot.png");
-            using (Bitmap bmp = new Bitmap(40, 30)) bmp.Save(sPic);
+            using (Bitmap bmp = new Bitmap(40, 30))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
+                bmp.Save(sPic);
+            }
             TestUi.AnswerFileDialog(sPic);
-            TestUi.WhenShown<Form_CutPicture>(f => TestUi.Click(f, "CtrlBut_OK"));
+            TestUi.WhenShown<Form_CutPicture>(f =>
+            {
+                ((ComboBox)f.Controls.Find("CtrlComB_BS_Align", true)[0]).SelectedIndex = 2;
+                TestUi.Click(f, "CtrlBut_OK");
+            });
             RightClickResult(0, "插入", "截图");
             COutputInfoList list = Ctrl_ReportPage.ms_AllInfoList;
             Assert.IsType<COutputOtherCutPictureInfo>(list[1]);
             Assert.Equal(sPic, list[1].outDataBase.sOutputValue);
+            Ctrl_ReportPage page = Pages[0];
+            using (Bitmap shot = new Bitmap(page.Width, page.Height))
+            {
+                page.DrawToBitmap(shot, new Rectangle(0, 0, shot.Width, shot.Height));
+                Rectangle cell = page.m_InfoList[1].m_DrawArea;
+                Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(cell.Right - 4, cell.Y + cell.Height / 2).ToArgb());
+            }
 
             TestUi.WhenShown<Form>(f =>
             {
@@ -217,6 +238,7 @@ namespace ReportOperate.Tests
                 });
                 report.ShowStyleForm();
                 Assert.Equal(enumLanuage.en_US, Ctrl_ReportPage.ms_RptStyle.cPageStyle.language);
+                Assert.Equal("Set Object", Pages[0].ContextMenuStrip.Items.Find("CtrlTSMI_SetObj", true)[0].Text);
                 Assert.Equal("Actual", CDataDefine.GetItemDisValue(enumOutputType.eOutputType_Actual));
                 Assert.Equal("Left", CDataDefine.GetAlignDisValue(StringAlignment.Near));
                 Assert.Equal("Millimeter", CDataDefine.GetUnitDisValue(enumUnit.MM));

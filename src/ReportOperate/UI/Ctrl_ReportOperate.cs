@@ -37,6 +37,10 @@ namespace ReportOperate
         /// 报告页间距
         /// </summary>
         private const int PageSpan = 10;
+        /// <summary>
+        /// 报告页建立时的语言(报告页的菜单文字按此语言设置)
+        /// </summary>
+        private enumLanuage m_PageLang = enumLanuage.zh_CN;
 
         /// <summary>
         /// 更新报告结果(宿主的更新函数，报告页"更新结果列表"时调用)
@@ -195,6 +199,11 @@ namespace ReportOperate
             Ctrl_ReportPage.ms_RptStyle = m_RptData.m_RptStyle;
             Ctrl_ReportPage.ms_AllInfoList = m_RptData.m_OutInfoList;
             CtrlPnl_Pages.SuspendLayout();
+            if (m_PageLang != m_RptData.m_RptStyle.cPageStyle.language)
+            {
+                m_PageLang = m_RptData.m_RptStyle.cPageStyle.language;
+                RemovePages(0);     // 语言改变：报告页重建，菜单随之为当前语言
+            }
 
             int nPage = 0;
             Ctrl_ReportPage page = NewPage(nPage++);
@@ -231,13 +240,7 @@ namespace ReportOperate
                     }
                 }
             }
-            while (m_PageList.Count > nPage)
-            {
-                Ctrl_ReportPage pLast = m_PageList[m_PageList.Count - 1];
-                m_PageList.Remove(pLast);
-                CtrlPnl_Pages.Controls.Remove(pLast);
-                if (IsHandleCreated) BeginInvoke((Action)pLast.Dispose); else pLast.Dispose();     // 可能正处于该页的菜单事件中，稍后释放
-            }
+            RemovePages(nPage);
             for (int i = 0; i < m_PageList.Count; i++)
             {
                 m_PageList[i].RowNum = GetPageRowNum(i);
@@ -247,6 +250,20 @@ namespace ReportOperate
             CtrlPnl_Pages.ResumeLayout();
             Set_PagesLocation();
             CtrlPnl_View.AutoScrollPosition = bScrollTop ? new Point(0, 0) : new Point(-ptScroll.X, -ptScroll.Y);
+        }
+
+        /// <summary>
+        /// 移除第nKeep页之后的报告页
+        /// </summary>
+        private void RemovePages(int nKeep)
+        {
+            while (m_PageList.Count > nKeep)
+            {
+                Ctrl_ReportPage pLast = m_PageList[m_PageList.Count - 1];
+                m_PageList.Remove(pLast);
+                CtrlPnl_Pages.Controls.Remove(pLast);
+                if (IsHandleCreated) BeginInvoke((Action)pLast.Dispose); else pLast.Dispose();     // 可能正处于该页的菜单事件中，稍后释放
+            }
         }
 
         /// <summary>

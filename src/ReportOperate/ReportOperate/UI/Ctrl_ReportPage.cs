@@ -465,7 +465,7 @@ namespace ReportOperate
                             nX = (int)(rcOutData.X + (rcOutData.Width - nImgWidth) / 2.0);
                             break;
                         case StringAlignment.Far:
-                            nX = rcOutData.X - nImgWidth;
+                            nX = rcOutData.Right - nImgWidth;
                             break;
                         case StringAlignment.Near:
                             break;
@@ -483,7 +483,7 @@ namespace ReportOperate
                             nY = (int)(rcOutData.Y + (rcOutData.Height - nImgHeight) / 2.0);
                             break;
                         case StringAlignment.Far:
-                            nY = rcOutData.Y - nImgHeight;
+                            nY = rcOutData.Bottom - nImgHeight;
                             break;
                         case StringAlignment.Near:
                             break;
@@ -1572,11 +1572,13 @@ namespace ReportOperate
             if (nPntRowNum > 0)
             {
                 Rectangle rec = pEleOut.m_DrawArea;
+                Rectangle rcPnts = new Rectangle(rec.X, rec.Bottom, rec.Width, nHight * nPntRowNum);
                 CPubMeaPntsPiece piece = new CPubMeaPntsPiece(enumPieceType.MeasPntData);
-                piece.SetMeaPntsParams(pEleOut, new Rectangle(rec.X, rec.Bottom, rec.Width, nHight * nPntRowNum),
+                piece.SetMeaPntsParams(pEleOut, rcPnts,
                     enumPieceType.MeasPntData, enumPieceType.MeasPntData.ToString() + 1, enumMeaPntsPiece_Mode.versionMode_201902);
                 piece.SetDrawFrame(g);
                 piece.SetDrawText(g);
+                pEleOut.m_DrawArea = Rectangle.Union(rec, rcPnts);      // 测点属于其结果(右键菜单可选中)
             }
             return nHight * nPntRowNum;
         }

@@ -287,9 +287,15 @@ namespace ReportOperate.Tests
                 Assert.NotEmpty(sheet.MergedRanges);
             }
             string sPdf = Path.Combine(sDir, "r.pdf");
+            Func<int> PdfPages = () => Regex.Matches(File.ReadAllText(sPdf, System.Text.Encoding.GetEncoding("ISO-8859-1")), @"/Type\s*/Page\b").Count;
             Assert.Equal(0, report.ExportPDF(sPdf));
-            string sText = File.ReadAllText(sPdf, System.Text.Encoding.GetEncoding("ISO-8859-1"));
-            Assert.Equal(Pages.Count, Regex.Matches(sText, @"/Type\s*/Page\b").Count);
+            Assert.Equal(Pages.Count, PdfPages());
+            List<COutputData> datas = Elements(2, 4);      // 长测点表跨页，其后还有结果：打印版多于屏幕页
+            datas[0].cMeaPnts.isDisMeaPnts = true;
+            for (int i = 1; i <= 90; i++) datas[0].cMeaPnts.Add(new CMeaPoint { X = i });
+            report.AddOutputDatas(datas);
+            Assert.Equal(0, report.ExportPDF(sPdf));
+            Assert.True(PdfPages() > Pages.Count);
         }
     }
 }

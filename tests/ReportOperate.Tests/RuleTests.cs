@@ -95,7 +95,7 @@ namespace ReportOperate.Tests
             Ctrl_ReportOperate report = TestUi.NewReport(out host);
             List<COutputData> datas = Enumerable.Range(1, 33).Select(i => TestUi.Element("E" + i, i % 8 == 0 ? 12 : 3)).ToList();
             datas[4].cMeaPnts.isDisMeaPnts = true;
-            for (int i = 1; i <= 8; i++) datas[4].cMeaPnts.Add(new CMeaPoint { X = 100 + i });
+            for (int i = 1; i <= 90; i++) datas[4].cMeaPnts.Add(new CMeaPoint { X = 100 + i });
             report.AddOutputDatas(datas);
             List<Ctrl_ReportPage> pages = TestUi.Pages(report);
             FileExport export = new FileExport();
@@ -112,14 +112,17 @@ namespace ReportOperate.Tests
                 for (int i = 1; i < cells.Count; i++) Assert.True(cells[i].FirstColumn().ColumnNumber() > cells[i - 1].LastColumn().ColumnNumber());
                 Assert.Single(cells.Take(cells.Count - 1).Select(m => m.ColumnCount()).Distinct());
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "108.000");
-                List<int> breaks = sheet.PageSetup.RowBreaks.ToList();
+                List<int> breaks = sheet.PageSetup.RowBreaks.Distinct().ToList();
+                int nStarts = 1;
                 for (int p = 1; p < pages.Count; p++)
                 {
                     COutputInfoList list = pages[p].m_InfoList;
                     COutputInfoList last = pages[p - 1].m_InfoList;
-                    string sFirst = list[list[0].CountNum == last[last.Count - 1].CountNum ? 1 : 0].GetName();
-                    Assert.Contains(sheet.Row(breaks[p - 1] + 2).CellsUsed(), c => c.GetString() == sFirst);
+                    int nFirst = list[0].CountNum == last[last.Count - 1].CountNum ? 1 : 0;
+                    if (nFirst < list.Count) Assert.Contains(sheet.Row(breaks[nStarts++ - 1] + 2).CellsUsed(), c => c.GetString() == list[nFirst].GetName());
                 }
+                Assert.True(nStarts < pages.Count);
+                Assert.Equal(nStarts, sheet.CellsUsed().Count(c => c.GetString() == "名称"));
             }
         }
 

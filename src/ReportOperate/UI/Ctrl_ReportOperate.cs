@@ -143,14 +143,14 @@ namespace ReportOperate
         }
 
         /// <summary>
-        /// 导出PDF(打印版，每页报告一页)
+        /// 导出PDF(打印版的全部页：结果整个在其开始的页上，超出一页的部分由Excel再分页)
         /// </summary>
         /// <returns>0-成功</returns>
         public int ExportPDF(string sFilePath)
         {
             FileExport cExport = new FileExport();
             cExport.SetData(GetWorkData(), m_PageList);
-            return cExport.ExportToFile(sFilePath, enumExportType.PDF, 1, m_PageList.Count);
+            return cExport.ExportToFile(sFilePath, enumExportType.PDF, 1, int.MaxValue);
         }
 
         /// <summary>
@@ -311,6 +311,7 @@ namespace ReportOperate
                 COutputInfoBase cInfo = m_RptData.m_OutInfoList.Find(page.m_InfoList[i].CountNum);
                 if (i == 0 && cLast != null && cLast.Count > 0 && cLast[cLast.Count - 1].CountNum == cInfo.CountNum)
                 {
+                    if (page.m_InfoList.Count == 1) return 0;     // 本页只有上页结果的续页：打印版不另起一页
                     continue;
                 }
                 if (cInfo is COutputOtherCutPictureInfo)

@@ -215,6 +215,9 @@ namespace ReportOperate.Tests
                 TestUi.Click(f, "CtrlBut_SaveAs");
                 f.Controls.Find("CtrlTB_HI_Front", true)[0].Text = "样式二";
                 TestUi.Click(f, "CtrlBut_Apply");
+                TestUi.WhenShown<Form>(d => TestUi.All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Cancel").PerformClick(), d => d.GetType().Name == "DialogForm");
+                TestUi.Click(f, "CtrlBut_load");        // 取消打开：不载入上次另存的样式
+                Assert.Equal("样式二", Ctrl_ReportPage.ms_RptStyle.cHeadFootStyle.HTextFront);
                 TestUi.AnswerFileDialog(sSaved);
                 TestUi.Click(f, "CtrlBut_load");
                 TestUi.Click(f, "CtrlBut_Cancel");

@@ -301,10 +301,10 @@ namespace ReportOperate.FormParts
             cStyleData.cPageStyle.TitleInfoH.ActulNum = CPubData.ToInt(CtrlComB_Ba_LineDis.Text);
             cStyleData.cPageStyle.BackColor = ColorTranslator.ToWin32(CtrlPB_Ba_BackColor.BackColor);
             cStyleData.cPageStyle.ColNum = CPubData.ToInt(CtrlComB_Ba_ColNum.SelectedItem.ToString());
-            cStyleData.cPageStyle.TopDis.ActulNum = (int)(CPubData.ToDouble(CtrlComB_Ma_Top.Text) * CPubData.ToDouble(cGetScreenDPI.DpiY.ToString()) / 25.4);
-            cStyleData.cPageStyle.LeftDis.ActulNum = (int)(CPubData.ToDouble(CtrlComB_Ma_Left.Text) * CPubData.ToDouble(cGetScreenDPI.DpiX.ToString()) / 25.4);
-            cStyleData.cPageStyle.BottomDis.ActulNum = (int)(CPubData.ToDouble(CtrlComB_Ma_Bottom.Text) * CPubData.ToDouble(cGetScreenDPI.DpiY.ToString()) / 25.4);
-            cStyleData.cPageStyle.RightDis.ActulNum = (int)(CPubData.ToDouble(CtrlComB_Ma_Right.Text) * CPubData.ToDouble(cGetScreenDPI.DpiX.ToString()) / 25.4);
+            cStyleData.cPageStyle.TopDis.ActulNum = (int)Math.Round(CPubData.ToDouble(CtrlComB_Ma_Top.Text) * CPubData.ToDouble(cGetScreenDPI.DpiY.ToString()) / 25.4);
+            cStyleData.cPageStyle.LeftDis.ActulNum = (int)Math.Round(CPubData.ToDouble(CtrlComB_Ma_Left.Text) * CPubData.ToDouble(cGetScreenDPI.DpiX.ToString()) / 25.4);
+            cStyleData.cPageStyle.BottomDis.ActulNum = (int)Math.Round(CPubData.ToDouble(CtrlComB_Ma_Bottom.Text) * CPubData.ToDouble(cGetScreenDPI.DpiY.ToString()) / 25.4);
+            cStyleData.cPageStyle.RightDis.ActulNum = (int)Math.Round(CPubData.ToDouble(CtrlComB_Ma_Right.Text) * CPubData.ToDouble(cGetScreenDPI.DpiX.ToString()) / 25.4);
         }
 
         /// <summary>
@@ -408,6 +408,7 @@ namespace ReportOperate.FormParts
                 ProName = form_SaveAs.ProName;
                 cStyleData.IserSave(form_SaveAs.ProPath, form_SaveAs.ProName);
             }
+            form_SaveAs.Dispose();
             form_SaveAs = null;
 
         }
@@ -424,6 +425,11 @@ namespace ReportOperate.FormParts
             {
                 ProFolder_Path = System.IO.Path.GetDirectoryName(CtrlOFD_Open.FileName);
                 ProName = System.IO.Path.GetFileNameWithoutExtension(CtrlOFD_Open.FileName);
+            }
+            else
+            {
+                this.Cursor = Cursors.Default;
+                return;
             }
 
             if (ProFolder_Path == null || ProFolder_Path == "" || ProName == null || ProName == "")

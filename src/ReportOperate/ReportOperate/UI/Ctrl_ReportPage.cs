@@ -67,6 +67,7 @@ namespace ReportOperate
                 nCanvasW - (2 * nOffsetShadow), nCanvasH - (2 * nOffsetShadow));
             SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(cPagePara.cPageStyle.BackColor));
             graphics.FillRectangle(brush, rectPage);
+            brush.Dispose();
 
             // 绘制页眉页脚文本
             Bitmap objOriginal = new Bitmap(nCanvasW, nCanvasH);
@@ -77,7 +78,7 @@ namespace ReportOperate
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
             //设置背景为透明色
-            g.FillRectangle(new SolidBrush(Color.Transparent), 0, 0, objOriginal.Width, objOriginal.Height);
+            g.FillRectangle(Brushes.Transparent, 0, 0, objOriginal.Width, objOriginal.Height);
 
             // 绘制页眉
             string sHTxt = cPagePara.cHeadFootStyle.HTextFront + " " +
@@ -113,6 +114,7 @@ namespace ReportOperate
             graphics.DrawImageUnscaled(objOriginal, new Point(0, 0));
 
             g.Dispose();
+            objOriginal.Dispose();
             return 0;
         }
 
@@ -346,9 +348,11 @@ namespace ReportOperate
         public int DrawTable_OutputInfo(Graphics g, int ox, int oy, int nWidth, int nHight, int nSpan)
         {
             int H = 0;
+            int nAllH = 0;
             int nCount = m_InfoList.Count;
             for (int i = 0; i < m_InfoList.Count; i++)
             {
+                H = 0;
                 COutputInfoBase outInfo = m_InfoList[i];
                 enumEleType eType = outInfo.outDataBase.cTitle.eType;
                 switch (eType)
@@ -406,9 +410,10 @@ namespace ReportOperate
                 {
                     oy += H;
                     oy += nSpan;
+                    nAllH += H + nSpan;
                 }
             }
-            return H;
+            return nAllH;
         }
 
         /// <summary>
@@ -435,12 +440,13 @@ namespace ReportOperate
             #region 数据单元格绘制
             int thick = pPicOut.PicStyle.BorderThick;
 
+            SolidBrush brushBack = new SolidBrush(colBack);
+            g.FillRectangle(brushBack, rcOutData);
+            brushBack.Dispose();
+
             Pen pen = new Pen(ColorTranslator.FromWin32(pPicOut.PicStyle.BorderColor), thick);
             g.DrawRectangle(pen, rcOutData);
             pen.Dispose();
-
-            SolidBrush brushBack = new SolidBrush(colBack);
-            g.FillRectangle(brushBack, rcOutData);
             #endregion
 
             #region 绘制图片
@@ -517,12 +523,13 @@ namespace ReportOperate
 
             #region 数据单元格绘制
             int thick = pOtherOut.TipStyle.cOutDataStyle.BorderThick;
+            SolidBrush brushBack = new SolidBrush(colBack);
+            g.FillRectangle(brushBack, rcOutData);
+            brushBack.Dispose();
+
             Pen pen = new Pen(ColorTranslator.FromWin32(pTipStyle.cOutDataStyle.BorderColor), thick);
             g.DrawRectangle(pen, rcOutData);
             pen.Dispose();
-
-            SolidBrush brushBack = new SolidBrush(colBack);
-            g.FillRectangle(brushBack, rcOutData);
             #endregion
 
             #region 绘制文本
@@ -530,8 +537,10 @@ namespace ReportOperate
             sf.Alignment = aliment;
             sf.LineAlignment = StringAlignment.Center;
 
-            g.DrawString(sText, fFont, new SolidBrush(colFront),
+            using (SolidBrush brushFront = new SolidBrush(colFront))
+                g.DrawString(sText, fFont, brushFront,
                     rcOutData, sf);
+            sf.Dispose();
             #endregion
 
             pOtherOut.m_DrawArea = rcOutData;
@@ -583,6 +592,7 @@ namespace ReportOperate
                 Rectangle recTitle = new Rectangle(ox, oy, nAllW, nHight);
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutTit.BackColor));
                 g.FillRectangle(brush, recTitle);
+                brush.Dispose();
 
                 pen.Color = ColorTranslator.FromWin32(EleStyle.cOutTit.BorderColor);
                 pen.Width = EleStyle.cOutTit.BorderThick;
@@ -602,6 +612,7 @@ namespace ReportOperate
                 pPicCell.rRec.Width = (int)(fColWidth / 2);
                 pPicCell.rRec.Height = nHight;
                 pPicCell.DrawText(g);
+                pPicCell.pic?.Dispose();
 
                 col = ColorTranslator.FromWin32(EleStyle.cOutTit.FontColor);
                 fFont = EleStyle.cOutTit.TextFont;
@@ -610,15 +621,17 @@ namespace ReportOperate
                 sf = new StringFormat();
                 sf.Alignment = sAlignment;
                 sf.LineAlignment = StringAlignment.Center;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                SolidBrush brushText = new SolidBrush(col);
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + fColWidth / 2, recTitle.Y, fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.sOtherInfo;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1) / 2.0), recTitle.Y,
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
-                g.DrawString(sTxt, fFont, new SolidBrush(col),
+                g.DrawString(sTxt, fFont, brushText,
                     new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                brushText.Dispose();
                 #endregion
             }
             #endregion
@@ -629,6 +642,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutColName.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutColName.BackColor));
                 g.FillRectangle(brush, recTop);
+                brush.Dispose();
 
                 g.DrawRectangle(pen, recTop);
 
@@ -649,6 +663,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutData.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutData.BackColor));
                 g.FillRectangle(brush, rcData);
+                brush.Dispose();
 
                 for (int i = 0; i < (nDataCount + 1); i++)
                 {
@@ -679,6 +694,7 @@ namespace ReportOperate
                             switch (eOutput)
                             {
                                 case enumOutputType.Pic:
+                                    IsPicCell = true;
                                     break;
                                 case enumOutputType.Item:
                                     sTxt = CDataDefine.GetSingleItemDisValue(data.eItem);
@@ -793,7 +809,8 @@ namespace ReportOperate
                         {
                             sf.Alignment = sAlignment;
                             sf.LineAlignment = StringAlignment.Center;
-                            g.DrawString(sTxt, fFont, new SolidBrush(col), rcCell, sf);
+                            using (SolidBrush brushText = new SolidBrush(col))
+                                g.DrawString(sTxt, fFont, brushText, rcCell, sf);
                         }
                     }
                 }
@@ -819,6 +836,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
+            sf.Dispose();
             return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
@@ -866,6 +884,7 @@ namespace ReportOperate
                 Rectangle recTitle = new Rectangle(ox, oy, nAllW, nHight);
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutTit.BackColor));
                 g.FillRectangle(brush, recTitle);
+                brush.Dispose();
 
                 CPubPicCell pPicCell = new CPubPicCell(enumRecType.Pic);
                 pPicCell.Alignment = StringAlignment.Center;
@@ -875,6 +894,7 @@ namespace ReportOperate
                 pPicCell.rRec.Width = (int)(fColWidth / 2);
                 pPicCell.rRec.Height = nHight;
                 pPicCell.DrawText(g);
+                pPicCell.pic?.Dispose();
 
                 col = ColorTranslator.FromWin32(EleStyle.cOutTit.FontColor);
                 fFont = EleStyle.cOutTit.TextFont;
@@ -883,15 +903,17 @@ namespace ReportOperate
                 sf = new StringFormat();
                 sf.Alignment = sAlignment;
                 sf.LineAlignment = StringAlignment.Center;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                SolidBrush brushText = new SolidBrush(col);
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + fColWidth / 2, recTitle.Y, fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.sOtherInfo;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1) / 2.0), recTitle.Y,
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
-                g.DrawString(sTxt, fFont, new SolidBrush(col),
+                g.DrawString(sTxt, fFont, brushText,
                     new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                brushText.Dispose();
 
                 pen.Color = ColorTranslator.FromWin32(EleStyle.cOutTit.BorderColor);
                 pen.Width = EleStyle.cOutTit.BorderThick;
@@ -913,6 +935,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutData.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutData.BackColor));
                 g.FillRectangle(brush, rcData);
+                brush.Dispose();
 
                 for (int i = 0; i < nDataCount; i++)
                 {
@@ -1040,13 +1063,15 @@ namespace ReportOperate
                                 break;
 
                             case enumOutputType.Pic:
+                                IsPicCell = true;
                                 break;
                         }
                         if (!IsPicCell)
                         {
                             sf.Alignment = sAlignment;
                             sf.LineAlignment = StringAlignment.Center;
-                            g.DrawString(sTxt, fFont, new SolidBrush(col), rcCell, sf);
+                            using (SolidBrush brushText = new SolidBrush(col))
+                                g.DrawString(sTxt, fFont, brushText, rcCell, sf);
                         }
                         #endregion
                     }
@@ -1074,6 +1099,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
+            sf.Dispose();
             return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
@@ -1119,6 +1145,7 @@ namespace ReportOperate
                 Rectangle recTitle = new Rectangle(ox, oy, nAllW, nHight);
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutTit.BackColor));
                 g.FillRectangle(brush, recTitle);
+                brush.Dispose();
 
                 pen.Color = ColorTranslator.FromWin32(EleStyle.cOutTit.BorderColor);
                 pen.Width = EleStyle.cOutTit.BorderThick;
@@ -1137,6 +1164,7 @@ namespace ReportOperate
                 pPicCell.rRec.Width = (int)(fColWidth / 2);
                 pPicCell.rRec.Height = nHight;
                 pPicCell.DrawText(g);
+                pPicCell.pic?.Dispose();
 
                 col = ColorTranslator.FromWin32(EleStyle.cOutTit.FontColor);
                 fFont = EleStyle.cOutTit.TextFont;
@@ -1145,15 +1173,17 @@ namespace ReportOperate
                 sf = new StringFormat();
                 sf.Alignment = sAlignment;
                 sf.LineAlignment = StringAlignment.Center;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                SolidBrush brushText = new SolidBrush(col);
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + fColWidth / 2, recTitle.Y, fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.sOtherInfo;
-                g.DrawString(sTxt, fFont, new SolidBrush(col), new RectangleF(
+                g.DrawString(sTxt, fFont, brushText, new RectangleF(
                     recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1) / 2.0), recTitle.Y,
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
-                g.DrawString(sTxt, fFont, new SolidBrush(col),
+                g.DrawString(sTxt, fFont, brushText,
                     new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                brushText.Dispose();
             }
             #endregion
             #region 表头绘制
@@ -1164,6 +1194,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutColName.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutColName.BackColor));
                 g.FillRectangle(brush, recTop);
+                brush.Dispose();
                 g.DrawRectangle(pen, recTop);
             }
             #endregion
@@ -1177,6 +1208,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutData.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutData.BackColor));
                 g.FillRectangle(brush, rcTop);
+                brush.Dispose();
 
                 for (int j = 0; j < nColCount; j++)
                 {
@@ -1245,6 +1277,7 @@ namespace ReportOperate
                                     IsPicCell = true;
                                     break;
                                 case enumOutputType.Pic:
+                                    IsPicCell = true;
                                     break;
 
                                 case enumOutputType.Item:
@@ -1323,7 +1356,8 @@ namespace ReportOperate
                         {
                             sf.Alignment = sAlignment;
                             sf.LineAlignment = StringAlignment.Center;
-                            g.DrawString(sTxt, fFont, new SolidBrush(col), rcCell, sf);
+                            using (SolidBrush brushText = new SolidBrush(col))
+                                g.DrawString(sTxt, fFont, brushText, rcCell, sf);
                         }
                     }
                 }
@@ -1348,6 +1382,7 @@ namespace ReportOperate
             }
             #endregion
             pen.Dispose();
+            sf.Dispose();
             return nAllH + Draw_MeaPnts(g, pEleOut, nHight, nPntRowNum);
         }
 
@@ -1392,6 +1427,7 @@ namespace ReportOperate
                 pen.Width = EleStyle.cOutData.BorderThick;
                 SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(EleStyle.cOutData.BackColor));
                 g.FillRectangle(brush, rcTop);
+                brush.Dispose();
 
                 StringFormat sf = new StringFormat();
                 Color col = ColorTranslator.FromWin32(EleStyle.cOutData.FontColor);
@@ -1452,6 +1488,7 @@ namespace ReportOperate
                                 break;
 
                             case enumOutputType.Pic:
+                                IsPicCell = true;
                                 break;
 
                             case enumOutputType.Item:
@@ -1533,12 +1570,14 @@ namespace ReportOperate
                         {
                             sf.Alignment = sAlignment;
                             sf.LineAlignment = StringAlignment.Center;
-                            g.DrawString(sTxt, fFont, new SolidBrush(col), rcCell, sf);
+                            using (SolidBrush brushText = new SolidBrush(col))
+                                g.DrawString(sTxt, fFont, brushText, rcCell, sf);
                         }
                         #endregion
                     }
 
                 }
+                sf.Dispose();
                 #region 网格绘制
                 for (int i = 1; i < nDataCount; i++)
                 {
@@ -1751,6 +1790,7 @@ namespace ReportOperate
             // 绘制单元
             for (int i = 0; i < m_InfoList.Count; i++)
             {
+                h = 0;
                 COutputInfoBase pInfo = m_InfoList[i];
                 enumEleType eType = pInfo.outDataBase.cTitle.eType;
                 switch (eType)
@@ -2123,6 +2163,7 @@ namespace ReportOperate
                             Add_RptOutInfo(RetOutputData);
                             return enumPageDisState.ElePntsNotDis;
                         }
+                        if (pMeaPts.Count > 0) nRemainRow = nRemainRow - 1;     // 测点表的表头行
                         retState = Handle_OutItems<CMeaPointList>(ref nRemainRow, pMeaPts, ref retpMeaPts, ref rpMeaPts);
                         if (retState == enumPageDisState.Nu)
                         {
@@ -2584,7 +2625,7 @@ namespace ReportOperate
                     sMsg = System.DateTime.Now.ToString("yyyy/MM/dd");
                     break;
                 case enumPageTBType.DateTime:
-                    sMsg = System.DateTime.Now.ToString("yyyy/MM/dd hh:mm");
+                    sMsg = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm");
                     break;
 
                 case enumPageTBType.Number:

@@ -96,6 +96,7 @@ namespace ReportOperate.conrol_rewrite
                 }
             }
             pBlack.Dispose();
+            pRed.Dispose();
         }
 
         private void CtrlPB_Graph_Move(object sender, MouseEventArgs e)

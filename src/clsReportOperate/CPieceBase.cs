@@ -162,7 +162,7 @@ namespace ReportOperate.PubData.mode
                 elef = cEleInfo.EleData;
                 itemList = cStyle.eOutList;
             }
-            int itemC = this.cRange.GetCount(CRange.enumRegion.Column) / itemList.Count;
+            int itemC = itemList.Count <= 0 ? 0 : this.cRange.GetCount(CRange.enumRegion.Column) / itemList.Count;
             if (itemC <= 0)
             {
                 return;
@@ -975,7 +975,7 @@ namespace ReportOperate.PubData.mode
             CExcTextCell cCell;
             COutputStyle cStyle = cEleInfo.EleStyle;
             List<enumMeaColType> itemList = cStyle.eMeaPnts;
-            int itemC = this.cRange.GetCount(CRange.enumRegion.Column) / itemList.Count;
+            int itemC = itemList.Count <= 0 ? 0 : this.cRange.GetCount(CRange.enumRegion.Column) / itemList.Count;
             if (itemC <= 0)
             {
                 return;

@@ -269,6 +269,7 @@ namespace ReportOperate.Tests
             Assert.Equal(11.01, e2.cItemList[1].dActual);
             Assert.Equal(1.5, e2.cMeaPnts[0].X);
             Assert.Equal("P-01", ((ReportOperate.PubData.mode.CPubKeyValueCell)TestUi.Pages(opened)[0].m_RptInfo.m_InfoItems.cCellList[1]).sVText);
+            Assert.Equal(StringAlignment.Center, TestUi.Pages(opened)[0].m_RptTitle.m_PicPath.Alignment);
             other.Dispose();
         }
 
@@ -296,6 +297,12 @@ namespace ReportOperate.Tests
             report.AddOutputDatas(datas);
             Assert.Equal(0, report.ExportPDF(sPdf));
             Assert.True(PdfPages() > Pages.Count);
+            foreach (COutputEleInfo ele in Enumerable.Range(0, Ctrl_ReportPage.ms_AllInfoList.Count).Select(i => Ctrl_ReportPage.ms_AllInfoList[i]))
+            {
+                ele.EleStyle.eOutList.Clear();      // 不显示任何输出列、测点列的结果
+                ele.EleStyle.eMeaPnts.Clear();
+            }
+            Assert.Equal(0, report.ExportPDF(sPdf));
         }
     }
 }
@@ -343,6 +350,29 @@ namespace ReportOperate.Tests
                 COutputInfoBase remain = null;
                 Assert.Equal(enumPageDisState.EleDisAll, page.Add_RptOutInfo(ele, ref remain));
                 Assert.Equal(40, ((COutputEleInfo)page.m_InfoList[0]).EleData.cItemList.Count);
+            }
+        }
+
+        [Fact]
+        public void SpanDrawnAgainKeepsItsPiecesAndAnEmptyResultDraws()
+        {
+            Ctrl_ReportPage.ms_RptStyle = new CStyleData();
+            using (Bitmap bmp = new Bitmap(400, 200))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                ReportOperate.PubData.mode.CPubSpanBase[] spans = { new ReportOperate.PubData.mode.CPubSpanTitle(enumColType.Title, new Rectangle(0, 0, 400, 60)),
+                    new ReportOperate.PubData.mode.CPubSpanInfo(enumColType.Info, new Rectangle(0, 60, 400, 60)) };
+                foreach (ReportOperate.PubData.mode.CPubSpanBase span in spans)
+                {
+                    span.DrawSpan(g);
+                    span.DrawSpan(g);
+                    Assert.Single(span.cPieceBaseList);
+                }
+                COutputEleInfo ele = new COutputEleInfo(TestUi.Element("Empty", 0));
+                ele.EleStyle.ePubSpanData_Mode = enumSpanData_Mode.Mode_4;
+                ReportOperate.PubData.mode.CPubSpanData data = new ReportOperate.PubData.mode.CPubSpanData(enumColType.Data, new Rectangle(0, 120, 400, 60));
+                data.SetOutputData(ele);
+                data.DrawSpan(g);
             }
         }
 

@@ -55,6 +55,22 @@ namespace ReportOperate.Tests
         }
 
         [Fact]
+        public void CellsAreSerializedAndRefuseACopyIntoNothing()
+        {
+            CPubAccessCell cell = new CPubAccessCell(enumRecType.AccessBar) { Degree = 2 };
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, cell);
+                ms.Position = 0;
+                CPubAccessCell back = (CPubAccessCell)new BinaryFormatter().Deserialize(ms);
+                Assert.Equal(2, back.Degree);
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), back.BorPen.Color.ToArgb());
+            }
+            Assert.Equal(-1, new CPubPicCell(enumRecType.Pic).CopyTo(null));
+            Assert.Equal(-1, new CPubTextCell(enumRecType.Text).CopyTo(null));
+        }
+
+        [Fact]
         public void AliasesCarryValuesBetweenPreviewAndExcelCode()
         {
             // 结果列表(CDataDefine)的值由预览、Excel及导出按各自的名称判断

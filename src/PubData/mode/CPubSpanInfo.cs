@@ -43,7 +43,7 @@ namespace ReportOperate.PubData.mode
                         CPubInfoPiece CDataTitle = new CPubInfoPiece(enumPieceType.info);
                         Rectangle infoRec = new Rectangle(rColRectangle.X, rColRectangle.Y,
                             rColRectangle.Width, rColRectangle.Height);
-                        string RowName = enumPieceType.info.ToString() + (cPieceBaseList.Count + 1).ToString();
+                        string RowName = enumPieceType.info.ToString() + "1";  // 名称固定，重绘时SavePiece不重复加入
                         CDataTitle.SetInfoDraParams(cInfoData, infoRec, enumPieceType.info, RowName);
                         SavePiece(CDataTitle);
                     }

@@ -45,7 +45,7 @@ namespace ReportOperate.PubData.mode
                         CPubTitlePiece CDataTitle = new CPubTitlePiece(enumPieceType.title);
                         Rectangle TitleRec = new Rectangle(rColRectangle.X, rColRectangle.Y + TopHei,
                             rColRectangle.Width, rColRectangle.Height);
-                        string RowName = enumPieceType.title.ToString() + (cPieceBaseList.Count + 1).ToString();
+                        string RowName = enumPieceType.title.ToString() + "1";  // 名称固定，重绘时SavePiece不重复加入
                         CDataTitle.SetTitDraParams(cTitleData, TitleRec, enumPieceType.title, RowName);
                         SavePiece(CDataTitle);
                         /*高度增加*/

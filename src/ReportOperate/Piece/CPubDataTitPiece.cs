@@ -112,6 +112,7 @@ namespace ReportOperate.PubData.mode
                 Rectangle rec = cCellList[i].rRec;
                 Pen pen = new Pen(ColorTranslator.FromWin32(tmpStyle.RectBorCol), 1);
                 drawBoard.DrawRectangle(pen, rec);
+                pen.Dispose();
             }
         }
         /// <summary>

@@ -99,6 +99,7 @@ namespace ReportOperate.PubData.mode
                 Rectangle rec = cCellList[i].rRec;
                 Pen pen = new Pen(ColorTranslator.FromWin32(cInfoData.m_InfoStyle.RectBorCol), 1);
                 drawBoard.DrawRectangle(pen, rec);
+                pen.Dispose();
             }
         }
         /// <summary>

@@ -123,6 +123,7 @@ namespace ReportOperate.PubData.mode
                 Rectangle rec = cCellList[i].rRec;
                 Pen pen = new Pen(Color.FromArgb(0, 128, 255), 2);
                 drawBoard.DrawRectangle(pen, rec);
+                pen.Dispose();
             }
         }
         /// <summary>

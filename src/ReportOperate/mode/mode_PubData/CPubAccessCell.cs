@@ -87,9 +87,9 @@ namespace ReportOperate.PubData.mode
         public override int CopyTo(CCellBase cData)
         {
             base.CopyTo(cData);
-            if(null==cData)
+            if (!(cData is CPubAccessCell))
             {
-                cData = new CCellBase(enumRecType.tRecNone);
+                return -1;
             }
             (cData as CPubAccessCell).evalItemStyle = this.evalItemStyle;
             (cData as CPubAccessCell).AxisPen = this.AxisPen.Clone() as Pen;
@@ -113,6 +113,7 @@ namespace ReportOperate.PubData.mode
             CPubAccessCell newCell = new CPubAccessCell(enumRecType.tRecNone);
             //首先调用复制父类
             base.CopyTo(newCell);
+            newCell.AxisPen.Dispose(); newCell.BorPen.Dispose(); newCell.MidPen.Dispose();  // 换下构造时建的画笔
             newCell.evalItemStyle = this.evalItemStyle;
             newCell.AxisPen = this.AxisPen.Clone() as Pen;
             newCell.BorPen = this.BorPen.Clone() as Pen;
@@ -207,7 +208,8 @@ namespace ReportOperate.PubData.mode
                         StringFormat sf = new StringFormat();
                         sf.Alignment = StringAlignment.Center;
                         sf.LineAlignment = StringAlignment.Center;
-                        drawBoard.DrawString(this.AxisVernier.ToString(CPubData.ShowNumber), fFont, new SolidBrush(FontColor), rRec, sf);
+                        using (SolidBrush brush = new SolidBrush(FontColor)) drawBoard.DrawString(this.AxisVernier.ToString(CPubData.ShowNumber), fFont, brush, rRec, sf);
+                        sf.Dispose();
                     }
                     break;
             }
@@ -225,10 +227,10 @@ namespace ReportOperate.PubData.mode
                     {
                         case enumPubAccessCell_Ver.versionNum_201902:
                             evalItemStyle = (enumEvalItemStyle)info.GetValue("evalItemStyle", typeof(enumEvalItemStyle));
-                            AxisPen = (Pen)info.GetValue("AxisPen", typeof(Pen));
-                            BorPen = (Pen)info.GetValue("BorPen", typeof(Pen));
-                            MidPen = (Pen)info.GetValue("MidPen", typeof(Pen));
-                            VerBrush = (Brush)info.GetValue("VerBrush", typeof(Brush));
+                            AxisPen.Color = (Color)info.GetValue("AxisPen", typeof(Color));
+                            BorPen.Color = (Color)info.GetValue("BorPen", typeof(Color));
+                            MidPen.Color = (Color)info.GetValue("MidPen", typeof(Color));
+                            VerBrush = new SolidBrush((Color)info.GetValue("VerBrush", typeof(Color)));
                             this.Scale = (double)info.GetValue("Scale", typeof(double));
                             this.MidScale = (double)info.GetValue("MidScale", typeof(double));
                             AxisVernier = (double)info.GetValue("AxisVernier", typeof(double));
@@ -247,13 +249,13 @@ namespace ReportOperate.PubData.mode
             //评判项枚举
             info.AddValue("evalItemStyle", this.evalItemStyle);
             //坐标轴线条画笔 默认白色
-            info.AddValue("AxisPen", this.AxisPen);
+            info.AddValue("AxisPen", this.AxisPen.Color);
             //四周线条画笔 默认黑色
-            info.AddValue("BorPen", this.BorPen);
+            info.AddValue("BorPen", this.BorPen.Color);
             //中线颜色 默认白色
-            info.AddValue("MidPen", this.MidPen);
+            info.AddValue("MidPen", this.MidPen.Color);
             //填充颜色 默认为绿色
-            info.AddValue("VerBrush", this.VerBrush);
+            info.AddValue("VerBrush", ((SolidBrush)this.VerBrush).Color);
             //中值比例 
             info.AddValue("MidScale", this.MidScale);
             //比例

@@ -71,7 +71,7 @@ namespace ReportOperate.PubData.mode
         {
             if (null == list)
             {
-                list = new CPubCellList();
+                return -1;
             }
             list.Clear();
             for (int i = 0; i < fRList.Count; i++)

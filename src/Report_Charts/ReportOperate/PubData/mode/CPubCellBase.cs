@@ -20,9 +20,9 @@ namespace ReportOperate.PubData.mode
         public override int CopyTo(CCellBase cData)
         {
             base.CopyTo(cData);
-            if (cData == null)
+            if (!(cData is CPubCellBase))
             {
-                cData = new CCellBase(enumRecType.NULL);
+                return -1;
             }
             (cData as CPubCellBase).rRec = this.rRec;
             return 0;
@@ -43,6 +43,7 @@ namespace ReportOperate.PubData.mode
         {
             SolidBrush brush = new SolidBrush(BackCol);
             drawBoard.FillRectangle(brush, rRec);
+            brush.Dispose();
         }
 
         public virtual void DrawText(Graphics drawBoard)

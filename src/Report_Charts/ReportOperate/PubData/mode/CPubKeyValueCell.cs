@@ -50,9 +50,9 @@ namespace ReportOperate.PubData.mode
         public override int CopyTo(CCellBase cData)
         {
             base.CopyTo(cData);
-            if (cData == null)
+            if (!(cData is CPubKeyValueCell))
             {
-                cData = new CCellBase(enumRecType.NULL);
+                return -1;
 
             }
 
@@ -100,10 +100,11 @@ namespace ReportOperate.PubData.mode
                 StringFormat ssfK = new StringFormat();
                 ssfK.LineAlignment = StringAlignment.Center;
                 ssfK.Alignment = this.KAlignment;
-                drawBoard.DrawString(sKText, fKFont, new SolidBrush(KFontColor), rKey, ssfK);
+                using (SolidBrush brush = new SolidBrush(KFontColor)) drawBoard.DrawString(sKText, fKFont, brush, rKey, ssfK);
 
                 ssfK.Alignment = this.VAlignment;
-                drawBoard.DrawString(sVText, fVFont, new SolidBrush(VFontColor), rValue, ssfK);
+                using (SolidBrush brush = new SolidBrush(VFontColor)) drawBoard.DrawString(sVText, fVFont, brush, rValue, ssfK);
+                ssfK.Dispose();
             }
         }
 

@@ -100,6 +100,7 @@ namespace ReportOperate.PubData.mode
                 /// 边框
                 Pen pMeatoRulerLine = new Pen(ColorTranslator.FromWin32(TipStyle.RectBorCol), 1);
                 drawBoard.DrawRectangle(pMeatoRulerLine, rRec);
+                pMeatoRulerLine.Dispose();
             }
         }
 

@@ -26,9 +26,9 @@ namespace ReportOperate.PubData.mode
         public override int CopyTo(CCellBase cData)
         {
             base.CopyTo(cData);
-            if (cData == null)
+            if (!(cData is CPubPicCell))
             {
-                cData = new CCellBase(enumRecType.NULL);
+                return -1;
 
             }
             (cData as CPubPicCell).picPsth = this.picPsth;
@@ -100,6 +100,7 @@ namespace ReportOperate.PubData.mode
                 }
 
                 drawBoard.DrawImage(bmp, rResult);
+                if (bmp != this.pic) bmp.Dispose();  // 释放由文件读入的图片及文件
             }
         }
 
@@ -125,6 +126,11 @@ namespace ReportOperate.PubData.mode
                             {
                                 picPsth = (string)info.GetValue("picPsth", typeof(string));
                                 pic = (Image)info.GetValue("pic", typeof(Image));
+                                Alignment = StringAlignment.Center;  // 早期文件未存对齐方式：按构造时的居中
+                                foreach (SerializationEntry entry in info)
+                                {
+                                    if (entry.Name == "Alignment") Alignment = (StringAlignment)info.GetValue("Alignment", typeof(StringAlignment));
+                                }
                                 break;
                             }
                         default:
@@ -147,6 +153,7 @@ namespace ReportOperate.PubData.mode
             info.AddValue("enumPubPicCell_Ver", enumPubPicCell_Ver.versionNum_201902);
             info.AddValue("picPsth", picPsth);
             info.AddValue("pic", pic);
+            info.AddValue("Alignment", Alignment);
         }
 
     }

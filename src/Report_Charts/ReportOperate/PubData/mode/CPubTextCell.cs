@@ -26,9 +26,9 @@ namespace ReportOperate.PubData.mode
         public override int CopyTo(CCellBase cData)
         {
             base.CopyTo(cData);
-            if (cData == null)
+            if (!(cData is CPubTextCell))
             {
-                cData = new CCellBase(enumRecType.NULL);
+                return -1;
 
             }
             (cData as CPubTextCell).FontColor = this.FontColor;
@@ -58,7 +58,8 @@ namespace ReportOperate.PubData.mode
             StringFormat ssf = new StringFormat();
             ssf.Alignment = Alignment;
             ssf.LineAlignment = StringAlignment.Center;
-            drawBoard.DrawString(sText, fFont, new SolidBrush(FontColor), rRec, ssf);
+            using (SolidBrush brush = new SolidBrush(FontColor)) drawBoard.DrawString(sText, fFont, brush, rRec, ssf);
+            ssf.Dispose();
         }
 
         enum enumPubTextCell_Ver : int

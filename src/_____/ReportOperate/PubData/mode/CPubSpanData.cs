@@ -83,7 +83,7 @@ namespace ReportOperate.PubData.mode
                     iPntsNum = cOutData.cMeaPnts.Count + 1+iPntsPicLine;
                 }
 
-                int itmHeight_ = rColRectangle.Height /(itmNum_+ iPntsNum);
+                int itmHeight_ = (itmNum_ + iPntsNum) > 0 ? rColRectangle.Height / (itmNum_ + iPntsNum) : 0;
 
                 Rectangle ColRec = new Rectangle(
                         rColRectangle.X,
@@ -95,7 +95,7 @@ namespace ReportOperate.PubData.mode
                         rColRectangle.Y + ColRec.Height,
                         rColRectangle.Width,
                         itmHeight_ * iPntsNum);
-                int iPieceNum = cPieceBaseList.Count + 1;
+                int iPieceNum = 1;  // 名称序号固定，重绘时SavePiece不重复加入
                 switch (eMode)
                 {
                     case enumSpanData_Mode.COMBOX:
@@ -197,7 +197,7 @@ namespace ReportOperate.PubData.mode
                     COutputOtherCutPictureInfo OtherCutPic = outputData as COutputOtherCutPictureInfo;
                     enumPieceType ep = enumPieceType.Picture;
                     CPubPicPiece OtherCutPicPP = new CPubPicPiece(ep);
-                    string Uid = ep.ToString() + (cPieceBaseList.Count + 1);
+                    string Uid = ep.ToString() + 1;
                     OtherCutPicPP.SetDataPictureDraParams(OtherCutPic, rColRectangle, ep, Uid);
                     SavePiece(OtherCutPicPP);
                 }
@@ -206,7 +206,7 @@ namespace ReportOperate.PubData.mode
                     COutputOtherTipInfomationInfo OtherTipInfo = outputData as COutputOtherTipInfomationInfo;
                     enumPieceType ep = enumPieceType.Value;
                     CPubValuePiece OtherTipInfoPP = new CPubValuePiece(ep);
-                    string Uid = ep.ToString() + (cPieceBaseList.Count + 1);
+                    string Uid = ep.ToString() + 1;
                     OtherTipInfoPP.SetDataTipDraParams(OtherTipInfo, rColRectangle, ep, Uid);
                     SavePiece(OtherTipInfoPP);
                 }

@@ -90,7 +90,7 @@ namespace ReportOperate.PubData.mode
         /// <returns></returns>
         public CSpanBase Find(string colName)
         {
-            colName.Trim();
+            colName = colName.Trim();
             if (colName.Length <= 0)
             {
                 return null;

@@ -276,6 +276,7 @@ namespace ReportOperate.Tests
         public void J11_ExcelAndPdfExports()
         {
             report.AddOutputDatas(Elements(12, 4));
+            Pages[0].m_RptTitle.m_ePicLocal = enumPicLoca.Right;
             string sXlsx = Path.Combine(sDir, "r.xlsx");
             Assert.Equal(0, report.ExportExcel(sXlsx));
             Assert.Equal(0, report.ExportExcel(sXlsx));
@@ -285,6 +286,8 @@ namespace ReportOperate.Tests
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "E12");
                 Assert.Contains(sheet.CellsUsed(), c => c.GetString() == "实测值");
                 Assert.NotEmpty(sheet.MergedRanges);
+                Assert.Contains(sheet.MergedRanges, m => m.RangeAddress.ToString() == "K1:N2");    // 右侧标题图片：两行，在表内
+                Assert.Contains(sheet.MergedRanges, m => m.RangeAddress.ToString() == "A2:J2");    // 副标题不被图片区压住
             }
             string sPdf = Path.Combine(sDir, "r.pdf");
             Func<int> PdfPages = () => Regex.Matches(File.ReadAllText(sPdf, System.Text.Encoding.GetEncoding("ISO-8859-1")), @"/Type\s*/Page\b").Count;

@@ -117,6 +117,7 @@ namespace ReportOperate.util
             }
             else
             {
+                m_Excel.Close();
                 CPubData.MsException(new CExceptionBase(enumExcType.FileExisted, "文件已被被打开，导出失败！"));
                 return -1;
             }
@@ -167,7 +168,7 @@ namespace ReportOperate.util
             int row_Num = 0;
             if (rptTitle == null)
             {
-                return h;
+                return row_Num;
             }
             CRange midrange_Title = sheet.GetRange(row, col, row + 1, col + m_MaxCol - 1);
 
@@ -191,13 +192,13 @@ namespace ReportOperate.util
             else
             {
                 midtopRange.range = sheet.worksheet.Range[sheet.worksheet.Cells[row, col],
-                    sheet.worksheet.Cells[row, (col + m_MaxCol - 4)]];
+                    sheet.worksheet.Cells[row, (col + m_MaxCol - 5)]];
 
                 middownRange.range = sheet.worksheet.Range[sheet.worksheet.Cells[(row + 1), col],
-                    sheet.worksheet.Cells[(row + 1), (col + m_MaxCol - 4)]];
+                    sheet.worksheet.Cells[(row + 1), (col + m_MaxCol - 5)]];
 
-                midpic_Title.range = sheet.worksheet.Range[sheet.worksheet.Cells[(row + 1), (col + m_MaxCol - 4)],
-                    sheet.worksheet.Cells[(row + 1), (col + m_MaxCol)]];
+                midpic_Title.range = sheet.worksheet.Range[sheet.worksheet.Cells[row, (col + m_MaxCol - 4)],
+                    sheet.worksheet.Cells[(row + 1), (col + m_MaxCol - 1)]];
 
             }
 
@@ -233,6 +234,7 @@ namespace ReportOperate.util
                         shp.Width = isetW;
                     }
                     shp.Left = midpic_Title.GetDirectData(CRange.enumDataDirect.Left) + midpic_Title.GetDirectData(CRange.enumDataDirect.Width) / 2d - shp.Width / 2d;
+                    cPicture.Dispose();
                 }
             }
 
@@ -258,7 +260,7 @@ namespace ReportOperate.util
             int row_Num = 0;
             if (RptInfo == null)
             {
-                return h;
+                return row_Num;
             }
 
             int r_Num = RptInfo.m_InfoItems.VNum;//设置行数
@@ -554,6 +556,7 @@ namespace ReportOperate.util
                 if (SpanRow > 0)
                 {
                     row += SpanRow;//当前行
+                    row_Num += SpanRow;
                 }
             }
 
@@ -1436,6 +1439,7 @@ namespace ReportOperate.util
                     }
 
                     shp.Left = addrange.GetDirectData(CRange.enumDataDirect.Left) + addrange.GetDirectData(CRange.enumDataDirect.Width) / 2d - shp.Width / 2d;
+                    cPicture.Dispose();
                 }
             }
 
@@ -1567,6 +1571,7 @@ namespace ReportOperate.util
             }
             else
             {
+                m_Excel.Close();
                 CPubData.MsException(new CExceptionBase(enumExcType.FileExisted, "文件已被被打开，导出失败！"));
                 return -1;
             }

@@ -212,6 +212,7 @@ namespace ReportOperate.PubData.mode
                     m_Pic.Width = EquWid;
                 }
                 m_Pic.Left = cRange.GetDirectData(CRange.enumDataDirect.Left) + cRange.GetDirectData(CRange.enumDataDirect.Width) / 2d - (m_Pic.Width / 2d);
+                bmp.Dispose();
             }
         }
     }

@@ -48,7 +48,7 @@ namespace ReportOperate.util
                 weight = Excel.XlBorderWeight.xlThick;
             }
           
-            range.Borders.Color =color;
+            range.Borders.Color = color is Color c ? ColorTranslator.ToWin32(c) : color;
             range.Borders.LineStyle = lineStyle;
             range.Borders.Weight = weight;
         }
@@ -66,7 +66,7 @@ namespace ReportOperate.util
             {
                 weight = Excel.XlBorderWeight.xlThick;
             }
-            range.Borders[(Excel.XlBordersIndex)direct].Color = color;
+            range.Borders[(Excel.XlBordersIndex)direct].Color = color is Color c ? ColorTranslator.ToWin32(c) : color;
             range.Borders[(Excel.XlBordersIndex)direct].LineStyle = lineStyle;
             range.Borders[(Excel.XlBordersIndex)direct].Weight = weight;
         }
@@ -86,7 +86,7 @@ namespace ReportOperate.util
             {
                 return;
             }
-            range.Interior.Color=color;
+            range.Interior.Color = color is Color c ? ColorTranslator.ToWin32(c) : color;
         }
         public void SetContent(StringAlignment stringAlign,string Text,Font font,Color fontCol,bool wrapText = true)
         {
@@ -100,7 +100,7 @@ namespace ReportOperate.util
             range.HorizontalAlignment = GetAlignment(stringAlign);
             range.WrapText = wrapText;
             range.Value2=Text;
-            range.Font.Color = tempFontCol;
+            range.Font.Color = ColorTranslator.ToWin32(tempFontCol);
             range.Font.Name = font.Name;
             range.Font.Size = font.Size;
         }

@@ -26,7 +26,7 @@ namespace ReportOperate.util
         private const int OF_SHARE_DENY_NONE = 0x40;
         private readonly IntPtr HFILE_ERROR = new IntPtr(-1);
         private const int OLDOFFICEVESION = -4143;
-        private const int NEWOFFICEVESION = 56;
+        private const int NEWOFFICEVESION = 51;//xlOpenXMLWorkbook(.xlsx)
 
         public Excel.Application application;
         public Excel.Workbooks workbooks;
@@ -79,6 +79,7 @@ namespace ReportOperate.util
                 }
                 catch (System.Exception ex)
                 {
+                    application.Quit();
                     application = null;
                     return -1;
                 }
@@ -114,6 +115,7 @@ namespace ReportOperate.util
             }
             catch (System.Exception ex)
             {
+                application?.Quit();
                 application = null;
             }
         }
@@ -334,7 +336,7 @@ namespace ReportOperate.util
             {
                 return;
             }
-            workbook.Windows[1].DisplayGridlines = false;
+            workbook.Windows[1].DisplayGridlines = IsShow;
         }
 
         /// <summary>
@@ -460,6 +462,7 @@ namespace ReportOperate.util
                 left = (float)(rng.Left + rng.Width / 2 - width / 2) + 1;
                 GetSheet(ws).Shapes.AddPicture(Filename, Office.MsoTriState.msoCTrue,
                     Office.MsoTriState.msoTrue, left, top, width, height);
+                img.Dispose();
             }
 
         }
@@ -476,7 +479,6 @@ namespace ReportOperate.util
             {
                 return;
             }
-            ChartDataType = Excel.XlRowCol.xlColumns;
             workbook.Charts.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             workbook.ActiveChart.ChartType = ChartType;
             workbook.ActiveChart.SetSourceData(GetSheet(ws).Range[GetSheet(ws).Cells[DataSourcesX1, DataSourcesY1], GetSheet(ws).Cells[DataSourcesX2, DataSourcesY2]], ChartDataType);
@@ -542,7 +544,7 @@ namespace ReportOperate.util
             {
                 return false;
             }
-            workbook.SaveAs(FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            workbook.SaveAs(FileName, FormatNum, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             return true;
         }
 
@@ -596,14 +598,21 @@ namespace ReportOperate.util
             workbooks.Close();
             workbook = null;
             workbooks = null;
-            application.Quit();
-            System.Threading.Thread.Sleep(100);
             int iProcessID = -1;
             GetWindowThreadProcessId(new IntPtr(application.Hwnd), out iProcessID);
+            application.Quit();
+            System.Threading.Thread.Sleep(100);
             if (-1 != iProcessID)
             {
-                System.Diagnostics.Process xProcess = System.Diagnostics.Process.GetProcessById(iProcessID);
-                xProcess.Kill();
+                try
+                {
+                    System.Diagnostics.Process xProcess = System.Diagnostics.Process.GetProcessById(iProcessID);
+                    xProcess.Kill();
+                }
+                catch (System.Exception ex)
+                {
+                    //Excel已自行退出
+                }
             }
             application = null;
             GC.Collect();

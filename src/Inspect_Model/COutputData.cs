@@ -234,7 +234,7 @@ namespace Inspect_Model
         {
             if (cData == null) return -1;
             cData.m_Pnts.Clear();
-            cData.m_Pnts.AddRange(m_Pnts);
+            cData.m_Pnts.AddRange(m_Pnts.ConvertAll(p => new CMeaPoint { eType = p.eType, X = p.X, Y = p.Y, Z = p.Z, I = p.I, J = p.J, K = p.K }));
             cData.isDisMeaPnts = isDisMeaPnts;
             cData.cMeaPntsPic = cMeaPntsPic == null ? null : cMeaPntsPic.Clone() as Image;
             cData.nDrawStartIndex = nDrawStartIndex;

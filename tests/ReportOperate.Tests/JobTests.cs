@@ -135,6 +135,7 @@ namespace ReportOperate.Tests
             Assert.Equal(4, info.m_InfoItems.LNum);
             Assert.Equal(2, info.m_InfoItems.VNum);
             Assert.Equal(8, info.m_InfoItems.cCellList.Count);
+            Assert.Equal(8, info.m_InfoItems.cECellList.Count);
             Assert.Equal("零件", ((ReportOperate.PubData.mode.CPubKeyValueCell)info.m_InfoItems.cCellList[0]).sKText);
         }
 
@@ -269,7 +270,10 @@ namespace ReportOperate.Tests
             Assert.Equal(11.01, e2.cItemList[1].dActual);
             Assert.Equal(1.5, e2.cMeaPnts[0].X);
             Assert.Equal("P-01", ((ReportOperate.PubData.mode.CPubKeyValueCell)TestUi.Pages(opened)[0].m_RptInfo.m_InfoItems.cCellList[1]).sVText);
+            Assert.Equal(9, TestUi.Pages(opened)[0].m_RptInfo.m_InfoItems.cECellList.Count);
             other.Dispose();
+            Assert.True(report.SaveBackUp(Path.Combine(sDir, "P1.bak")));
+            Assert.Equal(2, new CReport_Data().OpenBackUpFile(Path.Combine(sDir, "P1.bak"), ref sInfo).m_OutInfoList.Count);
         }
 
         [Fact]

@@ -55,6 +55,20 @@ namespace ReportOperate.Tests
         }
 
         [Fact]
+        public void DataClassesCopyTheirCellsAndData()
+        {
+            CRpt_Title title = new CRpt_Title(), titleCopy = new CRpt_Title();
+            title.CopyTo(titleCopy);
+            titleCopy.m_MainTitle.sText = "副本";
+            Assert.Equal("", title.m_MainTitle.sText);
+            CInfoItems items = new CInfoItems { LNum = 4, VNum = 4 }, itemsCopy = new CInfoItems();
+            items.SetIniInfoData(null);
+            items.CopyTo(itemsCopy);
+            Assert.Equal(16, itemsCopy.cECellList.Count);
+            Assert.Equal("A", new COutputOtherInfo(TestUi.Element("A", 1)).Copy().GetName());
+        }
+
+        [Fact]
         public void AliasesCarryValuesBetweenPreviewAndExcelCode()
         {
             // 结果列表(CDataDefine)的值由预览、Excel及导出按各自的名称判断
@@ -140,6 +154,19 @@ namespace ReportOperate.Tests
             File.WriteAllText(Path.Combine(sDir, "bad.sty"), "not a style");
             Assert.NotNull(new CStyleData().IserOpen(sDir, "bad", ref sInfo));
             Assert.Equal("报告样式读取异常!", sInfo);
+            Assert.Equal("not a style", File.ReadAllText(Path.Combine(sDir, "bad.sty")));
+
+            // 文件中含有报告数据以外的类型时不读入
+            BinaryFormatter format = new BinaryFormatter();
+            using (FileStream fs = File.Create(Path.Combine(sDir, "foreign.sty"))) format.Serialize(fs, new System.Collections.Hashtable());
+            Assert.NotNull(new CStyleData().IserOpen(sDir, "foreign", ref sInfo));
+            Assert.Equal("报告样式读取异常!", sInfo);
+            using (FileStream fs = File.Create(Path.Combine(sDir, "Data", "foreign_Report.rep")))
+            {
+                CReport_Data rpt = new CReport_Data();
+                foreach (object o in new object[] { rpt.m_RptStyle, rpt.m_RptTitle, rpt.m_RptInfo, new System.Collections.Hashtable() }) format.Serialize(fs, o);
+            }
+            Assert.Null(new CReport_Data().OpenFile(sDir, "foreign", ref sInfo));
         }
 
         [Fact]

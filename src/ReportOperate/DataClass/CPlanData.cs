@@ -78,8 +78,14 @@ namespace ReportOperate.DataClass
                 File.Delete(fileName);
             }
             flowFile = File.Open(fileName, System.IO.FileMode.Create);
-            format.Serialize(flowFile, this);
-            flowFile.Close();
+            try
+            {
+                format.Serialize(flowFile, this);
+            }
+            finally
+            {
+                flowFile.Close();
+            }
             return true;
         }
 
@@ -89,7 +95,7 @@ namespace ReportOperate.DataClass
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") { return null; }
             Stream flowFile = null;
             BinaryFormatter format = new BinaryFormatter();
-            format.Binder = new StyleDataBinder();
+            format.Binder = new CRptFileBinder();
             string filenamesdf = Path.Combine(ProFolPath, ProName + Stylefix);
             if (File.Exists(filenamesdf))
             {
@@ -102,27 +108,13 @@ namespace ReportOperate.DataClass
                 }
                 catch (Exception)
                 {
+                    if (flowFile != null) flowFile.Close();
                     Message = "报告样式读取异常!";
                     cData = new CStyleData();
                 }
                 return cData;
             }
             return null;
-        }
-
-        private sealed class StyleDataBinder : SerializationBinder
-        {
-            private static readonly string[] allowedAssemblies = { "mscorlib", "System.Drawing", "ReportOperate", "ReDrawBaseControl", "Inspect_Model" };
-
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                string shortName = new AssemblyName(assemblyName).Name;
-                if (Array.IndexOf(allowedAssemblies, shortName) < 0)
-                {
-                    throw new SerializationException("Type not allowed in style data: " + typeName);
-                }
-                return null;
-            }
         }
     }
 

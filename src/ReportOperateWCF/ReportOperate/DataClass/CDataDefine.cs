@@ -239,9 +239,9 @@ namespace ReportOperate.DataClass
                 cData = new CTitleData();
             }
             this.cTitleStyle.CopyTo(cData.cTitleStyle);
-            cData.sMajName = sMajName;
-            cData.sAidName = sAidName;
-            cData.sPicPath = sPicPath;
+            cData.sMajName = sMajName.Copy() as CPubTextCell;
+            cData.sAidName = sAidName.Copy() as CPubTextCell;
+            cData.sPicPath = sPicPath.Copy() as CPubPicCell;
             cData.sEMajName = sEMajName;
             cData.sEAidName = sEAidName;
             cData.sEPicPath = sEPicPath;
@@ -438,6 +438,7 @@ namespace ReportOperate.DataClass
             }
 
             this.cCellList.CopyTo(cData.cCellList);
+            cData.cECellList = this.cECellList.Copy();
 
             cData.LNum = LNum;
             cData.VNum = VNum;
@@ -481,6 +482,7 @@ namespace ReportOperate.DataClass
                 return;
             }
             cCellList.Clear();
+            cECellList = new CExcCellList();
             for (int i = 0; i < this.LNum; i++)
             {
                 for (int j = 0; j < this.VNum; j++)
@@ -496,6 +498,7 @@ namespace ReportOperate.DataClass
                         if (cCellList.Find( items.cCellList[iNum].recName) == null)
                         {
                             cCellList.Add(items.cCellList[iNum]);
+                            cECellList.Add(new CExcKeyValueCell(enumRecType.eCaption));
                         }
                         else
                         {
@@ -526,6 +529,7 @@ namespace ReportOperate.DataClass
             if(cECellList == null)
             {
                 cECellList = new CExcCellList();
+                cInfo.cECellList = cECellList;
             }
 
             CExcKeyValueCell cEText = new CExcKeyValueCell(enumRecType.eCaption);
@@ -568,6 +572,9 @@ namespace ReportOperate.DataClass
                             cCellList = (CPubCellList)info.GetValue("cCellList", typeof(CPubCellList));
                             LNum = (int)info.GetValue("LNum", typeof(int));
                             VNum = (int)info.GetValue("VNum", typeof(int));
+                            //英文单元格为导出用的EXCEL单元格(不保存)，按中文单元格重建
+                            cECellList = new CExcCellList();
+                            for (int i = 0; i < cCellList.Count; i++) cECellList.Add(new CExcKeyValueCell(enumRecType.eCaption));
                         }
                         break;
                     default:
@@ -854,6 +861,7 @@ namespace ReportOperate.DataClass
         public COutputInfoBase(COutputData putData = null)
         {
             CountNum = 0;
+            outDataBase = putData;
         }
 
         #region 通用数据

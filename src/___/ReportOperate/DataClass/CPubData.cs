@@ -177,9 +177,9 @@ namespace ReportOperate.DataClass
                 rpt = new CRpt_Title();
             }
             m_tableStyle.CopyTo(rpt.m_tableStyle);
-            rpt.m_MainTitle = this.m_MainTitle;
-            rpt.m_SubTitle = this.m_SubTitle;
-            rpt.m_PicPath = this.m_PicPath;
+            rpt.m_MainTitle = this.m_MainTitle.Copy() as CPubTextCell;
+            rpt.m_SubTitle = this.m_SubTitle.Copy() as CPubTextCell;
+            rpt.m_PicPath = this.m_PicPath.Copy() as CPubPicCell;
             rpt.m_ePicLocal = this.m_ePicLocal;
             return 0;
         }
@@ -456,17 +456,21 @@ namespace ReportOperate.DataClass
                 File.Delete(sFileName);
             }
             stream = File.Open(sFileName, FileMode.Create);
-
-            b.Serialize(stream, m_RptStyle);
-            stream.Flush();
-            b.Serialize(stream, m_RptTitle);
-            stream.Flush();
-            b.Serialize(stream, m_RptInfo);
-            stream.Flush();
-            b.Serialize(stream, m_OutInfoList);
-            stream.Flush();
-
-            stream.Close();
+            try
+            {
+                b.Serialize(stream, m_RptStyle);
+                stream.Flush();
+                b.Serialize(stream, m_RptTitle);
+                stream.Flush();
+                b.Serialize(stream, m_RptInfo);
+                stream.Flush();
+                b.Serialize(stream, m_OutInfoList);
+                stream.Flush();
+            }
+            finally
+            {
+                stream.Close();
+            }
             #endregion
             return true;
         }
@@ -489,17 +493,21 @@ namespace ReportOperate.DataClass
                 System.IO.Stream stream = null;
                 BinaryFormatter b = new BinaryFormatter();
                 stream = File.Open(FileName, FileMode.Create);
-
-                b.Serialize(stream, m_RptStyle);
-                stream.Flush();
-                b.Serialize(stream, m_RptTitle);
-                stream.Flush();
-                b.Serialize(stream, m_RptInfo);
-                stream.Flush();
-                b.Serialize(stream, m_OutInfoList);
-                stream.Flush();
-
-                stream.Close();
+                try
+                {
+                    b.Serialize(stream, m_RptStyle);
+                    stream.Flush();
+                    b.Serialize(stream, m_RptTitle);
+                    stream.Flush();
+                    b.Serialize(stream, m_RptInfo);
+                    stream.Flush();
+                    b.Serialize(stream, m_OutInfoList);
+                    stream.Flush();
+                }
+                finally
+                {
+                    stream.Close();
+                }
                 return true;
             }
             catch (Exception)
@@ -520,6 +528,7 @@ namespace ReportOperate.DataClass
             if (sFilePath == "") return null;
             System.IO.Stream stream = null;
             BinaryFormatter b = new BinaryFormatter();
+            b.Binder = new CRptFileBinder();
             string FileName = sFilePath;
             CReport_Data structFile = null;
             if (File.Exists(FileName))
@@ -532,12 +541,13 @@ namespace ReportOperate.DataClass
                     structFile.m_RptStyle = b.Deserialize(stream) as CStyleData;
                     structFile.m_RptTitle = b.Deserialize(stream) as CRpt_Title;
                     structFile.m_RptInfo = b.Deserialize(stream) as CRpt_InfoItem;
-                    Object temp = b.Deserialize(stream);
+                    structFile.m_OutInfoList = b.Deserialize(stream) as COutputInfoList;
 
                     stream.Close();
                 }
                 catch (Exception)
                 {
+                    if (stream != null) stream.Close();
                     sinfo = "报告文件读取异常";
                     structFile = null;
                 }
@@ -561,6 +571,7 @@ namespace ReportOperate.DataClass
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return null;
             System.IO.Stream stream = null;
             BinaryFormatter b = new BinaryFormatter();
+            b.Binder = new CRptFileBinder();
             string sFileName = Path.Combine(ProFolPath, "Data", ProName + "_Report.rep");
             CReport_Data structFile = null;
             if (File.Exists(sFileName))
@@ -580,6 +591,7 @@ namespace ReportOperate.DataClass
                 }
                 catch (Exception)
                 {
+                    if (stream != null) stream.Close();
                     sinfo = "报告文件读取异常";
                     structFile = null;
                 }
@@ -716,13 +728,17 @@ namespace ReportOperate.DataClass
                 File.Delete(sFileName);
             }
             stream = File.Open(sFileName, FileMode.Create);
-
-            b.Serialize(stream, cPageData);
-            stream.Flush();
-            b.Serialize(stream, cStyleData);
-            stream.Flush();
-
-            stream.Close();
+            try
+            {
+                b.Serialize(stream, cPageData);
+                stream.Flush();
+                b.Serialize(stream, cStyleData);
+                stream.Flush();
+            }
+            finally
+            {
+                stream.Close();
+            }
             #endregion
             return true;
         }
@@ -739,6 +755,7 @@ namespace ReportOperate.DataClass
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return null;
             System.IO.Stream stream = null;
             BinaryFormatter b = new BinaryFormatter();
+            b.Binder = new CRptFileBinder();
             string sFileName = ProFolPath + @"\Data\" + ProName + "_Report.rep";
             CWorkData structFile = null;
             if (File.Exists(sFileName))
@@ -755,6 +772,7 @@ namespace ReportOperate.DataClass
                 }
                 catch (Exception)
                 {
+                    if (stream != null) stream.Close();
                     sinfo = "报告文件读取异常";
                     structFile = null;
                 }

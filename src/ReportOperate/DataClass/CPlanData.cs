@@ -78,8 +78,14 @@ namespace ReportOperate.DataClass
                 File.Delete(fileName);
             }
             flowFile = File.Open(fileName, System.IO.FileMode.Create);
-            format.Serialize(flowFile, this);
-            flowFile.Close();
+            try
+            {
+                format.Serialize(flowFile, this);
+            }
+            finally
+            {
+                flowFile.Close();
+            }
             return true;
         }
 
@@ -102,6 +108,7 @@ namespace ReportOperate.DataClass
                 }
                 catch (Exception)
                 {
+                    if (flowFile != null) flowFile.Close();
                     Message = "报告样式读取异常!";
                     cData = new CStyleData();
                 }
@@ -110,9 +117,15 @@ namespace ReportOperate.DataClass
             return null;
         }
 
-        private sealed class StyleDataBinder : SerializationBinder
+        /// <summary>
+        /// 读取样式(.sty)、报告(.rep)、备份及页面文件时限定读入的类型:
+        /// 报告数据程序集的类型，及其中含有的枚举、基本类型、List和颜色、字体、图片等绘图类型；其余类型拒绝读入
+        /// </summary>
+        internal sealed class StyleDataBinder : SerializationBinder
         {
             private static readonly string[] allowedAssemblies = { "mscorlib", "System.Drawing", "ReportOperate", "ReDrawBaseControl", "Inspect_Model" };
+            private static readonly string[] dataAssemblies = { "ReportOperate", "ReDrawBaseControl", "Inspect_Model" };
+            private static readonly Type[] frameworkTypes = { typeof(string), typeof(List<>), typeof(Color), typeof(Font), typeof(Bitmap), typeof(Point), typeof(Size), typeof(Rectangle) };
 
             public override Type BindToType(string assemblyName, string typeName)
             {
@@ -121,7 +134,25 @@ namespace ReportOperate.DataClass
                 {
                     throw new SerializationException("Type not allowed in style data: " + typeName);
                 }
-                return null;
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new SerializationException("Type not allowed in style data: " + typeName);
+                }
+                return type;
+            }
+
+            /// <summary>
+            /// 类型(及其数组元素、泛型参数)是否可读入
+            /// </summary>
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray) return IsAllowed(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    return Array.IndexOf(frameworkTypes, type.GetGenericTypeDefinition()) >= 0 && Array.TrueForAll(type.GetGenericArguments(), IsAllowed);
+                }
+                return type.IsEnum || type.IsPrimitive || Array.IndexOf(frameworkTypes, type) >= 0 || Array.IndexOf(dataAssemblies, type.Assembly.GetName().Name) >= 0;
             }
         }
     }

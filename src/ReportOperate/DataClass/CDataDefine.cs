@@ -32,7 +32,7 @@ namespace ReportOperate.DataClass
         }
         public int CopyTo(CDoubleNum cData)
         {
-            if (cData == null) { cData = new CDoubleNum(); }
+            if (cData == null) { return -1; }
             cData.num = this.num;
             cData.defNum = this.defNum;
             return 0;

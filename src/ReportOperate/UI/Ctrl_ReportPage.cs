@@ -2693,7 +2693,7 @@ namespace ReportOperate
             }
             if (sPath.Length > 0)
             {
-                picCell.picPsth = sPath;
+                picCell.picPath = sPath;
                 this.Invalidate();
             }
         }

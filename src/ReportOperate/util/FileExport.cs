@@ -212,12 +212,12 @@ namespace ReportOperate.util
             Image cPicture = null;
 
             //图标处理 
-            if (File.Exists(rptTitle.m_PicPath.picPsth))
+            if (File.Exists(rptTitle.m_PicPath.picPath))
             {
-                cPicture = Image.FromFile(rptTitle.m_PicPath.picPsth);
+                cPicture = Image.FromFile(rptTitle.m_PicPath.picPath);
                 if (cPicture != null)
                 {
-                    CPicture shp = sheet.InsertPicture(rptTitle.m_PicPath.picPsth);
+                    CPicture shp = sheet.InsertPicture(rptTitle.m_PicPath.picPath);
                     shp.Top = midpic_Title.GetDirectData(CRange.enumDataDirect.Top);
                     shp.Height = midpic_Title.GetDirectData(CRange.enumDataDirect.Height);
 

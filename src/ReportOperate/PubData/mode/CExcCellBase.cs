@@ -162,13 +162,13 @@ namespace ReportOperate.PubData.mode
         /// <summary>
         /// 图片路径
         /// </summary>
-        public string picPsth;
+        public string picPath;
 
         public System.Drawing.Image pic;
 
         public CExcPicCell(enumRecType type) : base(type)
         {
-            picPsth = "";
+            picPath = "";
             pic = null;
         }
 
@@ -185,9 +185,9 @@ namespace ReportOperate.PubData.mode
         public override void SetExText(CWorksheet worksheet)
         {
             Image bmp = pic;
-            if (System.IO.File.Exists(picPsth))
+            if (System.IO.File.Exists(picPath))
             {
-                bmp = Image.FromFile(picPsth);
+                bmp = Image.FromFile(picPath);
             }
             else
             {
@@ -195,7 +195,7 @@ namespace ReportOperate.PubData.mode
             }
             if (bmp != null)
             {
-                CPicture m_Pic = worksheet.InsertPicture(picPsth);
+                CPicture m_Pic = worksheet.InsertPicture(picPath);
                 m_Pic.Top = cRange.GetDirectData(CRange.enumDataDirect.Top);
                 m_Pic.Height = cRange.GetDirectData(CRange.enumDataDirect.Height);
                 /*等宽时的宽度*/

@@ -46,7 +46,7 @@ namespace ReportOperate.PubData.mode
                             cPicCell.cRange = cTitRg;
                             string path = "";
                             cPicCell.pic = DisEleIcon(cEleInfo.EleData.cTitle.eType, out path);
-                            cPicCell.picPsth = path;
+                            cPicCell.picPath = path;
                             SaveCell(cPicCell, enumRecType.pview);
 
                             CExcTextCell cNameCell = new CExcTextCell(enumRecType.tview);

@@ -37,7 +37,7 @@ namespace ReportOperate.PubData.mode
 
             CExcPicCell cLabCell = new CExcPicCell(enumRecType.Pic);
             cLabCell.cRange = cRange;
-            cLabCell.picPsth = outData.sOutputValue;
+            cLabCell.picPath = outData.sOutputValue;
             cLabCell.recName = cLabCell.recType.ToString() + (cECellList.Count + 1);
             SaveCell(cLabCell, enumRecType.Pic);
 

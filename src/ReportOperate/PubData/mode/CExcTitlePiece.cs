@@ -49,7 +49,7 @@ namespace ReportOperate.PubData.mode
                         cTitleData.sEPicPath = new CExcPicCell(enumRecType.pview);
                         cTitleData.sEPicPath.cRange = cMajPisRg;
                         cTitleData.sEPicPath.pic = cTitleData.sPicPath.pic;
-                        cTitleData.sEPicPath.picPsth = cTitleData.sPicPath.picPsth;
+                        cTitleData.sEPicPath.picPath = cTitleData.sPicPath.picPath;
                         SaveCell(cTitleData.sEPicPath, enumRecType.pview);
 
 
@@ -79,7 +79,7 @@ namespace ReportOperate.PubData.mode
                         cTitleData.sEPicPath = new CExcPicCell(enumRecType.pview);
                         cTitleData.sEPicPath.cRange = cMajPisRg;
                         cTitleData.sEPicPath.pic = cTitleData.sPicPath.pic;
-                        cTitleData.sEPicPath.picPsth = cTitleData.sPicPath.picPsth;
+                        cTitleData.sEPicPath.picPath = cTitleData.sPicPath.picPath;
                         SaveCell(cTitleData.sEPicPath, enumRecType.pview);
 
 

@@ -12,13 +12,13 @@ namespace ReportOperate.PubData.mode
     public class CPubPicCell : CPubCellBase
     {
         /// <summary> 图片路径 </summary>
-        public string picPsth;
+        public string picPath;
         public Image pic;
         public StringAlignment Alignment;
 
         public CPubPicCell(enumRecType type) : base(type)
         {
-            picPsth = "";
+            picPath = "";
             pic = null;
             Alignment = StringAlignment.Center;
         }
@@ -31,7 +31,7 @@ namespace ReportOperate.PubData.mode
                 return -1;
 
             }
-            (cData as CPubPicCell).picPsth = this.picPsth;
+            (cData as CPubPicCell).picPath = this.picPath;
             (cData as CPubPicCell).pic = this.pic == null ? null : this.pic.Clone() as Image;
             (cData as CPubPicCell).Alignment = this.Alignment;
             return 0;
@@ -41,7 +41,7 @@ namespace ReportOperate.PubData.mode
         {
             CPubPicCell cData = new CPubPicCell(enumRecType.NULL);
             base.CopyTo(cData);
-            cData.picPsth = this.picPsth;
+            cData.picPath = this.picPath;
             cData.pic = this.pic == null ? null : this.pic.Clone() as Image;
             cData.Alignment = this.Alignment;
             return cData;
@@ -54,9 +54,9 @@ namespace ReportOperate.PubData.mode
         public override void DrawText(Graphics drawBoard)
         {
             Image bmp = this.pic;
-            if (File.Exists(picPsth))
+            if (File.Exists(picPath))
             {
-                bmp = Image.FromFile(picPsth);
+                bmp = Image.FromFile(picPath);
             }
 
             if (bmp != null)
@@ -124,7 +124,7 @@ namespace ReportOperate.PubData.mode
                     {
                         case 201902:
                             {
-                                picPsth = (string)info.GetValue("picPsth", typeof(string));
+                                picPath = (string)info.GetValue("picPsth", typeof(string));
                                 pic = (Image)info.GetValue("pic", typeof(Image));
                                 Alignment = StringAlignment.Center;  // 早期文件未存对齐方式：按构造时的居中
                                 foreach (SerializationEntry entry in info)
@@ -151,7 +151,7 @@ namespace ReportOperate.PubData.mode
         {
             base.GetObjectData(info, context);
             info.AddValue("enumPubPicCell_Ver", enumPubPicCell_Ver.versionNum_201902);
-            info.AddValue("picPsth", picPsth);
+            info.AddValue("picPsth", picPath);
             info.AddValue("pic", pic);
             info.AddValue("Alignment", Alignment);
         }

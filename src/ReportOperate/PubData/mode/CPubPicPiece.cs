@@ -37,7 +37,7 @@ namespace ReportOperate.PubData.mode
             FuncCell.Alignment = PicStyle.eSAlignment;
             FuncCell.BackCol = ColorTranslator.FromWin32(PicStyle.BackColor);
             FuncCell.rRec = this.rRectangle;
-            FuncCell.picPsth = outData.sOutputValue;
+            FuncCell.picPath = outData.sOutputValue;
             FuncCell.recName = FuncCell.recType.ToString() + (cCellList.Count + 1);
             SaveCell(FuncCell, enumRecType.PIC);
         }

@@ -324,7 +324,7 @@ namespace ReportOperate.DataClass
             }
             return enumLanuage.eLanuage_en_US;
         }
-        public static Color GetEleType(int eleDataType, Color defult)
+        public static Color GetColor(int eleDataType, Color defult)
         {
             return ColorTranslator.FromWin32(eleDataType);
         }

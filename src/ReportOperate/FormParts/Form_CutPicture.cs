@@ -398,10 +398,10 @@ namespace ReportOperate.FormParts
 			{
 				return;
 			}
-            this.CtrlPB_BS_BackColor.BackColor = ReportOperate.DataClass.CDataDefine.GetEleType(cOutputCutPictureStyle.BackColor, Color.White);
+            this.CtrlPB_BS_BackColor.BackColor = ReportOperate.DataClass.CDataDefine.GetColor(cOutputCutPictureStyle.BackColor, Color.White);
             this.CtrlComB_Bo_LineNums.Text = cOutputCutPictureStyle.LineNum.ToString();
             this.CtrlComB_BS_Align.SelectedItem = ReportOperate.DataClass.CDataDefine.GetAlignDisValue(cOutputCutPictureStyle.eSAlignment);
-            this.CtrlPB_Bo_Color.BackColor = ReportOperate.DataClass.CDataDefine.GetEleType(cOutputCutPictureStyle.BorderColor, Color.Black);
+            this.CtrlPB_Bo_Color.BackColor = ReportOperate.DataClass.CDataDefine.GetColor(cOutputCutPictureStyle.BorderColor, Color.Black);
             this.CtrlComB_Bo_Thick.Text = cOutputCutPictureStyle.BorderThick.ToString();
         }
 

@@ -215,7 +215,7 @@ namespace ReportOperate.FormParts
 
             CtrlComB_BS_Eval.SelIndex(cFormAppear.eEvalItem.ToString());
 
-            CtrlPB_Bo_Color.BackColor = CDataDefine.GetEleType(cFormAppear.BorderColor, Color.Black);
+            CtrlPB_Bo_Color.BackColor = CDataDefine.GetColor(cFormAppear.BorderColor, Color.Black);
             CtrlComB_Bo_Thick.Text = cFormAppear.BorderThick.ToString();
             CtrlComB_Bo_Style.SelIndex(cFormAppear.eBorderStyle.ToString());
             this.baseSetState = true;
@@ -521,29 +521,29 @@ namespace ReportOperate.FormParts
 
             COutputStyle cOutStyle = ((COutputEleInfo)m_CurInfoBase).EleStyle;
             COutTitStyle cTitle = cOutStyle.cOutTit;
-            CtrlPB_DT_BackColor.BackColor = CDataDefine.GetEleType(cTitle.BackColor, Color.White);
+            CtrlPB_DT_BackColor.BackColor = CDataDefine.GetColor(cTitle.BackColor, Color.White);
             DTitFont = cTitle.TextFont;
             DTitFontCol = ColorTranslator.FromWin32(cTitle.FontColor);
             CtrlComB_DT_BorThick.Text = cTitle.BorderThick.ToString();
-            CtrlPB_DT_BorColor.BackColor = CDataDefine.GetEleType(cTitle.BorderColor, Color.Black);
-            CtrlPB_DT_RectColor.BackColor = CDataDefine.GetEleType(cTitle.RectBorCol, Color.LightGray);
+            CtrlPB_DT_BorColor.BackColor = CDataDefine.GetColor(cTitle.BorderColor, Color.Black);
+            CtrlPB_DT_RectColor.BackColor = CDataDefine.GetColor(cTitle.RectBorCol, Color.LightGray);
 
             COutDataTextStyle cDataTitle = cOutStyle.cOutColName;
-            CtrlPB_DCN_BackColor.BackColor = CDataDefine.GetEleType(cDataTitle.BackColor, Color.White);
+            CtrlPB_DCN_BackColor.BackColor = CDataDefine.GetColor(cDataTitle.BackColor, Color.White);
             DColNameFont = cDataTitle.TextFont;
             DColNameFontCol = ColorTranslator.FromWin32(cDataTitle.FontColor);
             CtrlComB_DCN_BorThick.Text = cDataTitle.BorderThick.ToString();
-            CtrlPB_DCN_BorColor.BackColor = CDataDefine.GetEleType(cDataTitle.BorderColor, Color.Black);
-            CtrlPB_DCN_RectColor.BackColor = CDataDefine.GetEleType(cDataTitle.RectBorCol, Color.LightGray);
+            CtrlPB_DCN_BorColor.BackColor = CDataDefine.GetColor(cDataTitle.BorderColor, Color.Black);
+            CtrlPB_DCN_RectColor.BackColor = CDataDefine.GetColor(cDataTitle.RectBorCol, Color.LightGray);
 
             COutDataTextStyle cData = cOutStyle.cOutData;
-            CtrlPB_Da_BackColor.BackColor = CDataDefine.GetEleType(cData.BackColor, Color.White);
+            CtrlPB_Da_BackColor.BackColor = CDataDefine.GetColor(cData.BackColor, Color.White);
             DFont = cData.TextFont;
             DFontCol = ColorTranslator.FromWin32(cData.FontColor);
             CtrlComB_Da_BorThick.Text = cData.BorderThick.ToString();
-            CtrlPB_Da_BorColor.BackColor = CDataDefine.GetEleType(cData.BorderColor, Color.Black);
-            CtrlPB_Da_RectColor.BackColor = CDataDefine.GetEleType(cData.RectBorCol, Color.LightGray);
-            CtrlPB_Da_AccessBK.BackColor= CDataDefine.GetEleType(cData.AccessBkColor, Color.LightGray);
+            CtrlPB_Da_BorColor.BackColor = CDataDefine.GetColor(cData.BorderColor, Color.Black);
+            CtrlPB_Da_RectColor.BackColor = CDataDefine.GetColor(cData.RectBorCol, Color.LightGray);
+            CtrlPB_Da_AccessBK.BackColor= CDataDefine.GetColor(cData.AccessBkColor, Color.LightGray);
             this.othersState = true;
         }
 

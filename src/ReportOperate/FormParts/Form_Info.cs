@@ -93,13 +93,13 @@ namespace ReportOperate.FormParts
             {
                 return;
             }
-            CtrlPB_BS_BackColor.BackColor = CDataDefine.GetEleType(cInfoStyle.BackColor, Color.White);
+            CtrlPB_BS_BackColor.BackColor = CDataDefine.GetColor(cInfoStyle.BackColor, Color.White);
             CtrlComB_BS_KAlign.SelectedItem = CDataDefine.GetAlignDisValue(cInfoStyle.eKeyAlignment);
             CtrlComB_BS_VAlign.SelectedItem = CDataDefine.GetAlignDisValue(cInfoStyle.eValueAlignment);
             InfoFont = cInfoStyle.TextFont;
             FontCol = ColorTranslator.FromWin32(cInfoStyle.FontColor);
-            CtrlPB_Bo_Color.BackColor = CDataDefine.GetEleType(cInfoStyle.BorderColor, Color.Black);
-            CtrlPB_BS_RectBorCol.BackColor = CDataDefine.GetEleType(cInfoStyle.RectBorCol, Color.Gray);
+            CtrlPB_Bo_Color.BackColor = CDataDefine.GetColor(cInfoStyle.BorderColor, Color.Black);
+            CtrlPB_BS_RectBorCol.BackColor = CDataDefine.GetColor(cInfoStyle.RectBorCol, Color.Gray);
 
             CtrlComB_Bo_Thick.Text = cInfoStyle.BorderThick + "";
             CtrlComB_Bo_Style.SelIndex(cInfoStyle.eBorderStyle.ToString());

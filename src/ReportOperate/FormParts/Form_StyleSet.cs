@@ -249,7 +249,7 @@ namespace ReportOperate.FormParts
                 return;
             }
             CtrlComB_Ba_LineDis.Text = cStyleData.cPageStyle.DataLineH.ActulNum.ToString();
-            CtrlPB_Ba_BackColor.BackColor = CDataDefine.GetEleType(cStyleData.cPageStyle.BackColor, Color.Black);
+            CtrlPB_Ba_BackColor.BackColor = CDataDefine.GetColor(cStyleData.cPageStyle.BackColor, Color.Black);
             CtrlComB_Ba_ColNum.SelectedItem = cStyleData.cPageStyle.ColNum.ToString();
 
             CtrlComB_Ma_Top.Text = (cStyleData.cPageStyle.TopDis.ActulNum * 25.4 / CPubData.ToDouble(cGetScreenDPI.DpiY.ToString())).ToString(CPubData.ShowNumber);

@@ -145,11 +145,11 @@ namespace ReportOperate.FormParts
                 return;
             }
 
-            this.CtrlPB_BS_BackColor.BackColor = CDataDefine.GetEleType(this.cOutDataStyle.BackColor, Color.White);
+            this.CtrlPB_BS_BackColor.BackColor = CDataDefine.GetColor(this.cOutDataStyle.BackColor, Color.White);
             this.CtrlComB_BS_Align.SelectedItem = CDataDefine.GetAlignDisValue(this.cOutDataStyle.eSAlignment);
             this.InfoFont = this.cOutDataStyle.TextFont;
             this.FontCol = ColorTranslator.FromWin32(this.cOutDataStyle.FontColor);
-            this.CtrlPB_Bo_Color.BackColor = CDataDefine.GetEleType(this.cOutDataStyle.BorderColor, Color.Black);
+            this.CtrlPB_Bo_Color.BackColor = CDataDefine.GetColor(this.cOutDataStyle.BorderColor, Color.Black);
             this.CtrlComB_Bo_Thick.Text = this.cOutDataStyle.BorderThick.ToString();
         }
 

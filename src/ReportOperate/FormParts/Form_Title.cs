@@ -65,7 +65,7 @@ namespace ReportOperate.FormParts
                 return;
             }
             this.CtrlComB_Bo_Thick.Text = this.m_RptTitle.m_tableStyle.BorderThick.ToString();
-            this.CtrlPB_Bo_Color.BackColor = CDataDefine.GetEleType(this.m_RptTitle.m_tableStyle.BorderColor, Color.Black);
+            this.CtrlPB_Bo_Color.BackColor = CDataDefine.GetColor(this.m_RptTitle.m_tableStyle.BorderColor, Color.Black);
             this.CtrlRB_PL_Right.Checked = this.m_RptTitle.m_ePicLocal == enumPicLoca.Right;
         }
         #endregion

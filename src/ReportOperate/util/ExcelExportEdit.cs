@@ -307,7 +307,7 @@ namespace ReportOperate.util
             {
                 return;
             }
-            value = ws.Cells[x, y].value;
+            value = ws.Cells[x, y].Value;
         }
 
         /// <summary>

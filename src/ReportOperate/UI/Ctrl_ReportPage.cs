@@ -19,7 +19,7 @@ namespace ReportOperate
 
         public CPubSpanList m_PubSpanList = new CPubSpanList();               // 绘图数据列表 
         public COutputInfoList m_InfoList = new COutputInfoList();
-        public int h = 0;
+        public int m_InfoH = 0;
 
         /// <summary>
         /// 报告样式
@@ -83,13 +83,13 @@ namespace ReportOperate
             // 绘制页眉
             string sHTxt = cPagePara.cHeadFootStyle.HTextFront + " " +
                 GetValueByPageTBType(cPagePara.cHeadFootStyle.HTextAfter);
-            Rectangle rec16 = new Rectangle(
+            Rectangle recHeader = new Rectangle(
                         cPagePara.cPageStyle.LeftDis.Num + nOffsetShadow,
                         (int)(10 / CDataDefine.ReduceRate.num) + nOffsetShadow,
                         nWidth - (cPagePara.cPageStyle.LeftDis.Num + cPagePara.cPageStyle.RightDis.Num + 2 * nOffsetShadow),
                         (int)(40 / CDataDefine.ReduceRate.num));
 
-            TextRenderer.DrawText(g, sHTxt, cPagePara.cHeadFootStyle.HTextFont, rec16,
+            TextRenderer.DrawText(g, sHTxt, cPagePara.cHeadFootStyle.HTextFont, recHeader,
                 ColorTranslator.FromWin32(cPagePara.cHeadFootStyle.HFontColor),
                 TextFormatFlags.EndEllipsis |
                 TextFormatFlags.HorizontalCenter |
@@ -97,12 +97,12 @@ namespace ReportOperate
 
             // 绘制页脚
             string sFTxt = cPagePara.cHeadFootStyle.FTextFront + " " + GetValueByPageTBType(cPagePara.cHeadFootStyle.FTextAfter);
-            Rectangle rec17 = new Rectangle(
+            Rectangle recFooter = new Rectangle(
                         cPagePara.cPageStyle.LeftDis.Num + nOffsetShadow,
                         nHight - (int)(40 / CDataDefine.ReduceRate.num) - nOffsetShadow,
                         nWidth - (cPagePara.cPageStyle.LeftDis.Num + cPagePara.cPageStyle.RightDis.Num + 2 * nOffsetShadow),
                         (int)(40 / CDataDefine.ReduceRate.num));
-            TextRenderer.DrawText(g, sFTxt, cPagePara.cHeadFootStyle.FTextFont, rec17,
+            TextRenderer.DrawText(g, sFTxt, cPagePara.cHeadFootStyle.FTextFont, recFooter,
                ColorTranslator.FromWin32(cPagePara.cHeadFootStyle.FFontColor),
                 TextFormatFlags.EndEllipsis |
                TextFormatFlags.HorizontalCenter |
@@ -137,74 +137,74 @@ namespace ReportOperate
             colorBlend.Positions = new float[] { 0f, 1f };
 
             //获得模糊路径
-            LinearGradientBrush right = new LinearGradientBrush(new Point(radius, 0), new Point(0, 0), color1, color2);
-            right.InterpolationColors = colorBlend;
-            LinearGradientBrush left = new LinearGradientBrush(new Point(size.Width - radius - 1, 0), new Point(size.Width, 0), color1, color2);
+            LinearGradientBrush left = new LinearGradientBrush(new Point(radius, 0), new Point(0, 0), color1, color2);
             left.InterpolationColors = colorBlend;
-            LinearGradientBrush bottom = new LinearGradientBrush(new Point(0, radius), new Point(0, 0), color1, color2);
-            bottom.InterpolationColors = colorBlend;
-            LinearGradientBrush top = new LinearGradientBrush(new Point(0, size.Height - radius - 1), new Point(0, size.Height), color1, color2);
+            LinearGradientBrush right = new LinearGradientBrush(new Point(size.Width - radius - 1, 0), new Point(size.Width, 0), color1, color2);
+            right.InterpolationColors = colorBlend;
+            LinearGradientBrush top = new LinearGradientBrush(new Point(0, radius), new Point(0, 0), color1, color2);
             top.InterpolationColors = colorBlend;
+            LinearGradientBrush bottom = new LinearGradientBrush(new Point(0, size.Height - radius - 1), new Point(0, size.Height), color1, color2);
+            bottom.InterpolationColors = colorBlend;
 
             // 四个角
-            GraphicsPath rightTop = new GraphicsPath();
-            rightTop.AddPie(new Rectangle(0, 0, diameter, diameter), 180, 90);
-            GraphicsPath rightBottom = new GraphicsPath();
-            rightBottom.AddPie(new Rectangle(this.Width - diameter, 0, diameter, diameter), 270, 90);
             GraphicsPath leftTop = new GraphicsPath();
-            leftTop.AddPie(new Rectangle(0, this.Height - diameter, diameter, diameter), 90, 90);
+            leftTop.AddPie(new Rectangle(0, 0, diameter, diameter), 180, 90);
+            GraphicsPath rightTop = new GraphicsPath();
+            rightTop.AddPie(new Rectangle(this.Width - diameter, 0, diameter, diameter), 270, 90);
             GraphicsPath leftBottom = new GraphicsPath();
-            leftBottom.AddPie(new Rectangle(this.Width - diameter, this.Height - diameter, diameter, diameter), 0, 90);
+            leftBottom.AddPie(new Rectangle(0, this.Height - diameter, diameter, diameter), 90, 90);
+            GraphicsPath rightBottom = new GraphicsPath();
+            rightBottom.AddPie(new Rectangle(this.Width - diameter, this.Height - diameter, diameter, diameter), 0, 90);
 
             // 控制角
-            PathGradientBrush ltBrush = new PathGradientBrush(rightTop);
+            PathGradientBrush ltBrush = new PathGradientBrush(leftTop);
             ltBrush.CenterPoint = new Point(radius, radius);
             ltBrush.CenterColor = color1;
             ltBrush.SurroundColors = new Color[] { color2 };
 
-            PathGradientBrush ttBrush = new PathGradientBrush(rightBottom);
-            ttBrush.CenterPoint = new Point(Width - radius, radius);
-            ttBrush.CenterColor = color1;
-            ttBrush.SurroundColors = new Color[] { color2 };
+            PathGradientBrush rtBrush = new PathGradientBrush(rightTop);
+            rtBrush.CenterPoint = new Point(Width - radius, radius);
+            rtBrush.CenterColor = color1;
+            rtBrush.SurroundColors = new Color[] { color2 };
 
-            PathGradientBrush ltBrush1 = new PathGradientBrush(leftTop);
-            ltBrush1.CenterPoint = new Point(radius, Height - radius);
-            ltBrush1.CenterColor = color1;
-            ltBrush1.SurroundColors = new Color[] { color2 };
+            PathGradientBrush lbBrush = new PathGradientBrush(leftBottom);
+            lbBrush.CenterPoint = new Point(radius, Height - radius);
+            lbBrush.CenterColor = color1;
+            lbBrush.SurroundColors = new Color[] { color2 };
 
-            PathGradientBrush rgBrush = new PathGradientBrush(leftBottom);
-            rgBrush.CenterPoint = new Point(Width - radius, Height - radius);
-            rgBrush.CenterColor = color1;
-            rgBrush.SurroundColors = new Color[] { color2 };
+            PathGradientBrush rbBrush = new PathGradientBrush(rightBottom);
+            rbBrush.CenterPoint = new Point(Width - radius, Height - radius);
+            rbBrush.CenterColor = color1;
+            rbBrush.SurroundColors = new Color[] { color2 };
 
             // 画色
             //left
-            g.FillRectangle(right, new RectangleF(1, radius - 0.5f, radius, Height - diameter + 0.5f));
+            g.FillRectangle(left, new RectangleF(1, radius - 0.5f, radius, Height - diameter + 0.5f));
             //right
-            g.FillRectangle(left, new RectangleF(Width - radius - 1, radius - 0.5f, radius, Height - diameter + 0.5f));
-            //buttom
-            g.FillRectangle(bottom, new RectangleF(radius - 0.5f, 0, Width - diameter + 0.5f, radius));
+            g.FillRectangle(right, new RectangleF(Width - radius - 1, radius - 0.5f, radius, Height - diameter + 0.5f));
             //top
-            g.FillRectangle(top, new RectangleF(radius - 0.5f, Height - radius - 1, Width - diameter + 0.5f, radius));
+            g.FillRectangle(top, new RectangleF(radius - 0.5f, 0, Width - diameter + 0.5f, radius));
+            //bottom
+            g.FillRectangle(bottom, new RectangleF(radius - 0.5f, Height - radius - 1, Width - diameter + 0.5f, radius));
             // 四个角
-            g.FillPath(ltBrush, rightTop);
-            g.FillPath(ttBrush, rightBottom);
-            g.FillPath(ltBrush1, leftTop);
-            g.FillPath(rgBrush, leftBottom);
+            g.FillPath(ltBrush, leftTop);
+            g.FillPath(rtBrush, rightTop);
+            g.FillPath(lbBrush, leftBottom);
+            g.FillPath(rbBrush, rightBottom);
 
             // 上色垃圾回收
-            right.Dispose(); right = null;
             left.Dispose(); left = null;
-            bottom.Dispose(); bottom = null;
+            right.Dispose(); right = null;
             top.Dispose(); top = null;
-            rightTop.Dispose(); rightTop = null;
-            rightBottom.Dispose(); rightBottom = null;
+            bottom.Dispose(); bottom = null;
             leftTop.Dispose(); leftTop = null;
+            rightTop.Dispose(); rightTop = null;
             leftBottom.Dispose(); leftBottom = null;
+            rightBottom.Dispose(); rightBottom = null;
             ltBrush.Dispose(); ltBrush = null;
-            ttBrush.Dispose(); ttBrush = null;
-            ltBrush1.Dispose(); ltBrush1 = null;
-            rgBrush.Dispose(); rgBrush = null;
+            rtBrush.Dispose(); rtBrush = null;
+            lbBrush.Dispose(); lbBrush = null;
+            rbBrush.Dispose(); rbBrush = null;
         }
 
         /// <summary>
@@ -347,12 +347,12 @@ namespace ReportOperate
         /// <returns></returns>
         public int DrawTable_OutputInfo(Graphics g, int ox, int oy, int nWidth, int nHight, int nSpan)
         {
-            int H = 0;
+            int nInfoH = 0;
             int nAllH = 0;
             int nCount = m_InfoList.Count;
             for (int i = 0; i < m_InfoList.Count; i++)
             {
-                H = 0;
+                nInfoH = 0;
                 COutputInfoBase outInfo = m_InfoList[i];
                 enumEleType eType = outInfo.outDataBase.cTitle.eType;
                 switch (eType)
@@ -362,7 +362,7 @@ namespace ReportOperate
                         COutputOtherCutPictureInfo picInfo = outInfo as COutputOtherCutPictureInfo;
                         if (picInfo != null)
                         {
-                            H = DrawTable_OutputPic(g, ox, oy, nWidth, nHight, picInfo);
+                            nInfoH = DrawTable_OutputPic(g, ox, oy, nWidth, nHight, picInfo);
                         }
                         break;
 
@@ -371,12 +371,12 @@ namespace ReportOperate
                         COutputOtherTipInfomationInfo otherInfo = outInfo as COutputOtherTipInfomationInfo;
                         if (otherInfo != null)
                         {
-                            H = DrawTable_OutputTipInfo(g, ox, oy, nWidth, nHight, otherInfo);
+                            nInfoH = DrawTable_OutputTipInfo(g, ox, oy, nWidth, nHight, otherInfo);
                         }
                         break;
                     // 绘制结果
                     default:
-                        if ((int)eType >= 0 && (int)eType <= 51)
+                        if (eType >= enumEleType.EmptyBmp && eType <= enumEleType.MaxTan)
                         {
                             COutputEleInfo outpudata = outInfo as COutputEleInfo;
                             if (outpudata != null)
@@ -385,19 +385,19 @@ namespace ReportOperate
                                 {
                                     case enumSpanData_Mode.Mode_1:
                                         // 绘制输出结果
-                                        H = DrawTable_OutputResStyle1(g, ox, oy, nWidth, nHight, outpudata);
+                                        nInfoH = DrawTable_OutputResStyle1(g, ox, oy, nWidth, nHight, outpudata);
                                         break;
                                     case enumSpanData_Mode.Mode_2:
                                         // 绘制输出结果
-                                        H = DrawTable_OutputResStyle2(g, ox, oy, nWidth, nHight, outpudata);
+                                        nInfoH = DrawTable_OutputResStyle2(g, ox, oy, nWidth, nHight, outpudata);
                                         break;
                                     case enumSpanData_Mode.Mode_3:
                                         // 绘制输出结果
-                                        H = DrawTable_OutputResStyle3(g, ox, oy, nWidth, nHight, outpudata);
+                                        nInfoH = DrawTable_OutputResStyle3(g, ox, oy, nWidth, nHight, outpudata);
                                         break;
                                     case enumSpanData_Mode.Mode_4:
                                         // 绘制输出结果
-                                        H = DrawTable_OutputResStyle4(g, ox, oy, nWidth, nHight, outpudata);
+                                        nInfoH = DrawTable_OutputResStyle4(g, ox, oy, nWidth, nHight, outpudata);
                                         break;
                                     default:
                                         break;
@@ -406,11 +406,11 @@ namespace ReportOperate
                         }
                         break;
                 }
-                if (H > 0)
+                if (nInfoH > 0)
                 {
-                    oy += H;
+                    oy += nInfoH;
                     oy += nSpan;
-                    nAllH += H + nSpan;
+                    nAllH += nInfoH + nSpan;
                 }
             }
             return nAllH;
@@ -630,7 +630,7 @@ namespace ReportOperate
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
                 g.DrawString(sTxt, fFont, brushText,
-                    new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                    new RectangleF(recTitle.X + (fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
                 brushText.Dispose();
                 #endregion
             }
@@ -704,8 +704,8 @@ namespace ReportOperate
                                     break;
                                 case enumOutputType.AccessBar:
                                     CPubAccessCell cell = new CPubAccessCell(enumRecType.AccessBar);
-                                    cell.MidScale = (double)((data.dUpTol - data.dDnTol) / 2 + data.dDnTol);
-                                    cell.Scale = Math.Abs((double)((data.dUpTol - data.dDnTol) / 9));
+                                    cell.MidScale = (data.dUpTol - data.dDnTol) / 2 + data.dDnTol;
+                                    cell.Scale = Math.Abs((data.dUpTol - data.dDnTol) / 9);
                                     cell.AxisVernier = data.dDev;
                                     cell.Degree = data.nDevDegree;
                                     cell.rRec = new Rectangle(rcCell.X, rcCell.Y, rcCell.Width, rcCell.Height);
@@ -912,7 +912,7 @@ namespace ReportOperate
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
                 g.DrawString(sTxt, fFont, brushText,
-                    new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                    new RectangleF(recTitle.X + (fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
                 brushText.Dispose();
 
                 pen.Color = ColorTranslator.FromWin32(EleStyle.cOutTit.BorderColor);
@@ -1026,8 +1026,8 @@ namespace ReportOperate
                                 break;
                             case enumOutputType.AccessBar:
                                 CPubAccessCell cell = new CPubAccessCell(enumRecType.AccessBar);
-                                cell.MidScale = (double)((data.dUpTol - data.dDnTol) / 2 + data.dDnTol);
-                                cell.Scale = Math.Abs((double)((data.dUpTol - data.dDnTol) / 9));
+                                cell.MidScale = (data.dUpTol - data.dDnTol) / 2 + data.dDnTol;
+                                cell.Scale = Math.Abs((data.dUpTol - data.dDnTol) / 9);
                                 cell.AxisVernier = data.dDev;
                                 cell.Degree = data.nDevDegree;
                                 cell.rRec = new Rectangle(rcCell.X, rcCell.Y, rcCell.Width, rcCell.Height);
@@ -1182,7 +1182,7 @@ namespace ReportOperate
                     fColWidth * (nColCount - 1) / 2, nHight), sf);
                 sTxt = pEleOut.EleData.cTitle.eUnit.ToString();
                 g.DrawString(sTxt, fFont, brushText,
-                    new RectangleF(recTitle.X + (float)(fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
+                    new RectangleF(recTitle.X + (fColWidth / 2 + fColWidth * (nColCount - 1)), recTitle.Y, fColWidth / 2, nHight), sf);
                 brushText.Dispose();
             }
             #endregion
@@ -1240,8 +1240,8 @@ namespace ReportOperate
                             {
                                 case enumOutputType.AccessBar:
                                     CPubAccessCell cell = new CPubAccessCell(enumRecType.AccessBar);
-                                    cell.MidScale = (double)((data.dUpTol - data.dDnTol) / 2 + data.dDnTol);
-                                    cell.Scale = Math.Abs((double)((data.dUpTol - data.dDnTol) / 9));
+                                    cell.MidScale = (data.dUpTol - data.dDnTol) / 2 + data.dDnTol;
+                                    cell.Scale = Math.Abs((data.dUpTol - data.dDnTol) / 9);
                                     cell.AxisVernier = data.dDev;
                                     cell.Degree = data.nDevDegree;
                                     cell.rRec = new Rectangle(rcCell.X, rcCell.Y, rcCell.Width, rcCell.Height);
@@ -1451,8 +1451,8 @@ namespace ReportOperate
                         {
                             case enumOutputType.AccessBar:
                                 CPubAccessCell cell = new CPubAccessCell(enumRecType.AccessBar);
-                                cell.MidScale = (double)((data.dUpTol - data.dDnTol) / 2 + data.dDnTol);
-                                cell.Scale = Math.Abs((double)((data.dUpTol - data.dDnTol) / 9));
+                                cell.MidScale = (data.dUpTol - data.dDnTol) / 2 + data.dDnTol;
+                                cell.Scale = Math.Abs((data.dUpTol - data.dDnTol) / 9);
                                 cell.AxisVernier = data.dDev;
                                 cell.Degree = data.nDevDegree;
                                 cell.rRec = new Rectangle(rcCell.X, rcCell.Y, rcCell.Width, rcCell.Height);
@@ -1630,7 +1630,7 @@ namespace ReportOperate
         public Image GetEleIcon(enumEleType eType)
         {
             Image img = null;
-            if ((int)eType >= 30 && (int)eType <= 51)
+            if (eType >= enumEleType.FORM_STRAIGHTNESS && eType <= enumEleType.MaxTan)
             {
                 // GD&T图标
                 switch (eType)
@@ -1790,7 +1790,7 @@ namespace ReportOperate
             // 绘制单元
             for (int i = 0; i < m_InfoList.Count; i++)
             {
-                h = 0;
+                m_InfoH = 0;
                 COutputInfoBase pInfo = m_InfoList[i];
                 enumEleType eType = pInfo.outDataBase.cTitle.eType;
                 switch (eType)
@@ -1799,7 +1799,7 @@ namespace ReportOperate
                         COutputOtherCutPictureInfo picInfo = pInfo as COutputOtherCutPictureInfo;
                         if (picInfo != null)
                         {
-                            h = (nDataLineH) * picInfo.PicStyle.LineNum;
+                            m_InfoH = (nDataLineH) * picInfo.PicStyle.LineNum;
                         }
                         break;
 
@@ -1808,12 +1808,12 @@ namespace ReportOperate
                         COutputOtherTipInfomationInfo dispInfo = pInfo as COutputOtherTipInfomationInfo;
                         if (dispInfo != null)
                         {
-                            h = (nDataLineH) * dispInfo.TipStyle.LineNum;
+                            m_InfoH = (nDataLineH) * dispInfo.TipStyle.LineNum;
                         }
                         break;
                     // 绘制结果
                     default:
-                        if ((int)eType >= 0 && (int)eType <= 51)
+                        if (eType >= enumEleType.EmptyBmp && eType <= enumEleType.MaxTan)
                         {
                             COutputEleInfo pEleOutput = pInfo as COutputEleInfo;
                             if (pEleOutput != null)
@@ -1823,16 +1823,16 @@ namespace ReportOperate
                                 switch (pEleOutput.EleStyle.ePubSpanData_Mode)
                                 {
                                     case enumSpanData_Mode.Mode_1:
-                                        h = (nDataCount + 2) * (nDataLineH);
+                                        m_InfoH = (nDataCount + 2) * (nDataLineH);
                                         break;
                                     case enumSpanData_Mode.Mode_2:
-                                        h = (nDataCount + 1) * nDataLineH;
+                                        m_InfoH = (nDataCount + 1) * nDataLineH;
                                         break;
                                     case enumSpanData_Mode.Mode_3:
-                                        h = (nColCount + 1) * nDataLineH;
+                                        m_InfoH = (nColCount + 1) * nDataLineH;
                                         break;
                                     case enumSpanData_Mode.Mode_4:
-                                        h = (nDataCount) * (nDataLineH);
+                                        m_InfoH = (nDataCount) * (nDataLineH);
                                         break;
                                     default:
                                         break;
@@ -1843,15 +1843,15 @@ namespace ReportOperate
                                     int nPicLineNum = CDataDefine.GetDisPntPicLineNum(pEleOutput.EleData.cMeaPnts.cMeaPntsPic);
                                     //不管有没有图片，最值点表都多出一行横线
                                     int nPntRowNum = pEleOutput.EleData.cMeaPnts.Count + 1 + nPicLineNum;
-                                    h += (nDataLineH) * nPntRowNum;
+                                    m_InfoH += (nDataLineH) * nPntRowNum;
                                 }
                             }
                         }
                         break;
                 }
-                if (h > 0)
+                if (m_InfoH > 0)
                 {
-                    dRemainH -= h;
+                    dRemainH -= m_InfoH;
                     dRemainH -= nNSpanDis;
                 }
             }
@@ -2038,7 +2038,7 @@ namespace ReportOperate
                     return enumPageDisState.EleDisAll;
                 }
             }
-            else if ((int)outputData.outDataBase.cTitle.eType >= 0 && (int)outputData.outDataBase.cTitle.eType <= 51)
+            else if (outputData.outDataBase.cTitle.eType >= enumEleType.EmptyBmp && outputData.outDataBase.cTitle.eType <= enumEleType.MaxTan)
             {
                 COutputEleInfo pEleOutput = outputData as COutputEleInfo;
 
@@ -2604,7 +2604,7 @@ namespace ReportOperate
             rowNum = 0;
             if (pNum > 0)
                 PageNum = pNum;
-            h = 0;
+            m_InfoH = 0;
             point = new Point();
             m_InfoList = new COutputInfoList();
             m_PubSpanList = new CPubSpanList();
@@ -2678,7 +2678,7 @@ namespace ReportOperate
             textBox.Text = textCell.sText;
             textBox.Focus();
             textBox.BringToFront();//显示在最前端
-            // 接下来使用T控制
+            // 接下来使用m_EditTimer控制
             objCtrl = textBox;
             obj = textCell;
         }
@@ -2749,7 +2749,7 @@ namespace ReportOperate
             textBoxV.BringToFront();//显示在最前端
 
             HideTimeCtrl();
-            // 接下来使用T控制
+            // 接下来使用m_EditTimer控制
             objCtrl = textBox;
             objCtrl2 = textBoxV;
             obj = cKeyValueCell;
@@ -2781,22 +2781,22 @@ namespace ReportOperate
         /// </summary>
         private void HideTimeCtrl()
         {
-            if (T == null)
+            if (m_EditTimer == null)
             {
-                T = new Timer();
-                T.Interval = 10;
-                T.Tick += T_Tick;//获取时间，定时器获取鼠标左键事件，修改后关闭定时器
-                T.Enabled = true;
+                m_EditTimer = new Timer();
+                m_EditTimer.Interval = 10;
+                m_EditTimer.Tick += EditTimer_Tick;//获取时间，定时器获取鼠标左键事件，修改后关闭定时器
+                m_EditTimer.Enabled = true;
             }
         }
-        private Timer T = null;
+        private Timer m_EditTimer = null;
 
         /// <summary>
         /// 定时器事件
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void T_Tick(object sender, EventArgs e)
+        private void EditTimer_Tick(object sender, EventArgs e)
         {
 
             if (objCtrl == null || obj == null) return;

@@ -43,8 +43,7 @@ namespace Microsoft.Office.Interop.Excel
             get => Cell(RowIndex, ColumnIndex);
             set
             {
-                object v = value;
-                Cell(RowIndex, ColumnIndex).Value2 = v;
+                Cell(RowIndex, ColumnIndex).Value2 = value;
             }
         }
 
@@ -57,7 +56,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// 左上单元格的值（空为 null）
         /// </summary>
-        public object value
+        public object Value
         {
             get
             {
@@ -191,8 +190,8 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         private static XLAlignmentHorizontalValues ToHorizontal(int align) =>
-            align == -4131 ? XLAlignmentHorizontalValues.Left : align == -4152 ? XLAlignmentHorizontalValues.Right
-            : align == -4108 ? XLAlignmentHorizontalValues.Center : XLAlignmentHorizontalValues.General;
+            align == (int)XlHAlign.xlHAlignLeft ? XLAlignmentHorizontalValues.Left : align == (int)XlHAlign.xlHAlignRight ? XLAlignmentHorizontalValues.Right
+            : align == (int)XlHAlign.xlHAlignCenter ? XLAlignmentHorizontalValues.Center : XLAlignmentHorizontalValues.General;
 
         private static XLAlignmentVerticalValues ToVertical(int align) =>
             align == -4160 ? XLAlignmentVerticalValues.Top : align == -4108 ? XLAlignmentVerticalValues.Center : XLAlignmentVerticalValues.Bottom;

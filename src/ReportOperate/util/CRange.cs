@@ -94,13 +94,12 @@ namespace ReportOperate.util
             {
                 return;
             }
-            Color tempFontCol = fontCol;
             range.NumberFormat = "@";
             range.VerticalAlignment = Excel.XlHAlign.xlHAlignCenter;
             range.HorizontalAlignment = GetAlignment(stringAlign);
             range.WrapText = wrapText;
             range.Value2=Text;
-            range.Font.Color = ColorTranslator.ToWin32(tempFontCol);
+            range.Font.Color = ColorTranslator.ToWin32(fontCol);
             range.Font.Name = font.Name;
             range.Font.Size = font.Size;
         }

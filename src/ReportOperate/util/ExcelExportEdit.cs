@@ -198,7 +198,7 @@ namespace ReportOperate.util
             Excel.Worksheet ws;
             if (GetSheet(SheetName) != null)
             {
-                ws = (Excel.Worksheet)GetSheet(SheetName);
+                ws = GetSheet(SheetName);
                 ws.ClearArrows();
             }
             else

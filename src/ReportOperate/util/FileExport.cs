@@ -45,7 +45,7 @@ namespace ReportOperate.util
         /// 数据行高
         /// </summary>
         public int DataLineH { get; set; } = 20;
-        public int h = 0;//记录累计数据最终行数
+        public int nLastRow = 0;//记录累计数据最终行数
 
         #endregion ********************↑↑↑属性定义↑↑↑********************
         #region ********************↓↓↓单批次报表数据↓↓↓********************
@@ -704,22 +704,22 @@ namespace ReportOperate.util
                             break;
                         case enumOutputType.Mark://Deviation)
                             System.Drawing.Color color = System.Drawing.Color.Green;
-                            double sValue = 0;
+                            double dValue = 0;
                             if (CellData.nDevDegree >= 5 || CellData.nDevDegree <= -5)
                             {
                                 if (CellData.dDev < CellData.dDnTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dDnTol);
+                                    dValue = (CellData.dDev - CellData.dDnTol);
                                     color = System.Drawing.Color.Red;
                                 }
                                 else if (CellData.dDev > CellData.dUpTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dUpTol);
+                                    dValue = (CellData.dDev - CellData.dUpTol);
                                     color = System.Drawing.Color.Blue;
                                 }
                             }
 
-                            sValueContent = sValue.ToString(CPubData.ShowNumber);
+                            sValueContent = dValue.ToString(CPubData.ShowNumber);
 
                             temprange.SetBackStyle(color);
                             break;
@@ -890,22 +890,22 @@ namespace ReportOperate.util
                             break;
                         case enumOutputType.Mark://Deviation)
                             System.Drawing.Color color = System.Drawing.Color.Green;
-                            double sValue = 0;
+                            double dValue = 0;
                             if (CellData.nDevDegree >= 5 || CellData.nDevDegree <= -5)
                             {
                                 if (CellData.dDev < CellData.dDnTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dDnTol);
+                                    dValue = (CellData.dDev - CellData.dDnTol);
                                     color = System.Drawing.Color.Red;
                                 }
                                 else if (CellData.dDev > CellData.dUpTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dUpTol);
+                                    dValue = (CellData.dDev - CellData.dUpTol);
                                     color = System.Drawing.Color.Blue;
                                 }
                             }
 
-                            sValueContent = sValue.ToString(CPubData.ShowNumber);
+                            sValueContent = dValue.ToString(CPubData.ShowNumber);
 
                             temprange.SetBackStyle(color);
                             break;
@@ -1085,22 +1085,22 @@ namespace ReportOperate.util
                                 break;
                             case enumOutputType.Mark://Deviation)
                                 System.Drawing.Color color = System.Drawing.Color.Green;
-                                double sValue = 0;
+                                double dValue = 0;
                                 if (CellData.nDevDegree >= 5 || CellData.nDevDegree <= -5)
                                 {
                                     if (CellData.dDev < CellData.dDnTol)
                                     {
-                                        sValue = (CellData.dDev - CellData.dDnTol);
+                                        dValue = (CellData.dDev - CellData.dDnTol);
                                         color = System.Drawing.Color.Red;
                                     }
                                     else if (CellData.dDev > CellData.dUpTol)
                                     {
-                                        sValue = (CellData.dDev - CellData.dUpTol);
+                                        dValue = (CellData.dDev - CellData.dUpTol);
                                         color = System.Drawing.Color.Blue;
                                     }
                                 }
 
-                                sValueContent = sValue.ToString(CPubData.ShowNumber);
+                                sValueContent = dValue.ToString(CPubData.ShowNumber);
 
                                 temprange.SetBackStyle(color);
                                 break;
@@ -1276,22 +1276,22 @@ namespace ReportOperate.util
                             break;
                         case enumOutputType.Mark://Deviation)
                             System.Drawing.Color color = System.Drawing.Color.Green;
-                            double sValue = 0;
+                            double dValue = 0;
                             if (CellData.nDevDegree >= 5 || CellData.nDevDegree <= -5)
                             {
                                 if (CellData.dDev < CellData.dDnTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dDnTol);
+                                    dValue = (CellData.dDev - CellData.dDnTol);
                                     color = System.Drawing.Color.Red;
                                 }
                                 else if (CellData.dDev > CellData.dUpTol)
                                 {
-                                    sValue = (CellData.dDev - CellData.dUpTol);
+                                    dValue = (CellData.dDev - CellData.dUpTol);
                                     color = System.Drawing.Color.Blue;
                                 }
                             }
 
-                            sValueContent = sValue.ToString(CPubData.ShowNumber);
+                            sValueContent = dValue.ToString(CPubData.ShowNumber);
 
                             temprange.SetBackStyle(color);
                             break;
@@ -1589,7 +1589,7 @@ namespace ReportOperate.util
             }
 
             cWork.InsertPageBreak(false, CPubData.NumberToChar(this.m_MaxCol + 1) + "1");
-            this.h = 0;
+            this.nLastRow = 0;
             this.ItemsNum = -1;
             for (int i = 0; i < ReportPageList.Count; i++)
             {
@@ -1598,7 +1598,7 @@ namespace ReportOperate.util
                 {
                     SetData(cWork, cPage);
                     cExcSpanList.CreateAllSpan();
-                    cWork.InsertPageBreak(true, "A" + (h + 1));
+                    cWork.InsertPageBreak(true, "A" + (nLastRow + 1));
                 }
             }
 
@@ -1620,17 +1620,17 @@ namespace ReportOperate.util
             if (ctrl_Report.PageNum == 1)
             {
                 //第一部分数据(2行)
-                curRange = cWork.GetRange(h + 1, 1, h + 2, m_MaxCol);
+                curRange = cWork.GetRange(nLastRow + 1, 1, nLastRow + 2, m_MaxCol);
 
                 CExcSpanTitle excSpanTitle = new CExcSpanTitle(enumColType.Title, cWork, curRange, this.TitleInfoH);
                 excSpanTitle.SetTitExParams(cWorkData.cPageData.cTitleData);
                 cExcSpanList.Add(excSpanTitle);
 
-                h += curRange.range.Rows.Count;
+                nLastRow += curRange.range.Rows.Count;
                 inum += curRange.range.Rows.Count;
 
                 //第二部分
-                curRange = cWork.GetRange(h + 1, 1, h + cWorkData.cPageData.cInfoData.cInfoItems.VNum, m_MaxCol);
+                curRange = cWork.GetRange(nLastRow + 1, 1, nLastRow + cWorkData.cPageData.cInfoData.cInfoItems.VNum, m_MaxCol);
                 if (inum >= ctrl_Report.RowNum)//前置测试
                 {
                     return;
@@ -1639,7 +1639,7 @@ namespace ReportOperate.util
                 excSpanInfo.SetInfoExParams(cWorkData.cPageData.cInfoData);
 
                 cExcSpanList.Add(excSpanInfo);
-                h += curRange.range.Rows.Count;
+                nLastRow += curRange.range.Rows.Count;
                 inum += curRange.range.Rows.Count;
             }
 
@@ -1649,7 +1649,7 @@ namespace ReportOperate.util
             }
 
             //第三部分
-            curRange = cWork.GetRange(h + 1, 1, h + 1, m_MaxCol);
+            curRange = cWork.GetRange(nLastRow + 1, 1, nLastRow + 1, m_MaxCol);
             if (inum >= ctrl_Report.RowNum)//前置测试
             {
                 return;
@@ -1664,7 +1664,7 @@ namespace ReportOperate.util
             span.SetOutputData(head);
 
             cExcSpanList.Add(span);
-            h += curRange.range.Rows.Count;
+            nLastRow += curRange.range.Rows.Count;
             inum += curRange.range.Rows.Count;
 
             CExcSpanData spanData = null;
@@ -1722,7 +1722,7 @@ namespace ReportOperate.util
                 }
 
                 //第i项输出内容
-                curRange = cWork.GetRange(h + 1, 1, h + wnum, m_MaxCol);
+                curRange = cWork.GetRange(nLastRow + 1, 1, nLastRow + wnum, m_MaxCol);
 
                 //检测页面是否已满
 
@@ -1733,7 +1733,7 @@ namespace ReportOperate.util
                 spanData = new CExcSpanData(enumColType.Data, cWork, curRange, this.DataLineH);
                 spanData.SetOutputData(design);
                 cExcSpanList.Add(spanData);
-                h += curRange.range.Rows.Count;
+                nLastRow += curRange.range.Rows.Count;
                 inum += curRange.range.Rows.Count;
                 ItemsNum = i;
             }

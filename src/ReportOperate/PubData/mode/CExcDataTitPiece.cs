@@ -30,7 +30,7 @@ namespace ReportOperate.PubData.mode
                 return;
             }
 
-            if (0 <= (int)outputData.outDataBase.cTitle.eType && (int)outputData.outDataBase.cTitle.eType <= 51)
+            if (enumEleType.EmptyBmp <= outputData.outDataBase.cTitle.eType && outputData.outDataBase.cTitle.eType <= enumEleType.Num)
             {
                 COutputEleInfo cEleInfo = outputData as COutputEleInfo;
                 COutTitStyle titStyle = cEleInfo.EleStyle.cOutTit;
@@ -85,7 +85,7 @@ namespace ReportOperate.PubData.mode
         private System.Drawing.Image DisEleIcon(enumEleType eType, out string sFilePath)
         {
             string sFolderPath = AppDomain.CurrentDomain.BaseDirectory + "resource\\Anntion_Pic\\";
-            if ((int)eType >= 30 && (int)eType <= 51)
+            if (eType >= enumEleType.ShapeTStraightness && eType <= enumEleType.Num)
             {
                 switch (eType)
                 {

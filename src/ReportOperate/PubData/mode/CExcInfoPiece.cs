@@ -61,20 +61,20 @@ namespace ReportOperate.PubData.mode
                                 {
                                     return;
                                 }
-                                CRange cMajPisRg = null;
+                                CRange cCellRg = null;
                                 if(j == cInfoItems.LNum - 1)
                                 {
-                                    cMajPisRg = worksheet.GetRange(i + 1, nW * j+1, i + 1, cRange.GetCount(CRange.enumRegion.Column), cRange);
+                                    cCellRg = worksheet.GetRange(i + 1, nW * j+1, i + 1, cRange.GetCount(CRange.enumRegion.Column), cRange);
                                 }
                                 else
                                 {
-                                    cMajPisRg = worksheet.GetRange(i + 1, nW * j + 1, i + 1, nW * (j + 1), cRange);
+                                    cCellRg = worksheet.GetRange(i + 1, nW * j + 1, i + 1, nW * (j + 1), cRange);
                                 }
                                 
-                                if (cMajPisRg != null)
+                                if (cCellRg != null)
                                 {
-                                    cMajPisRg.MergeCells();
-                                    cKeyValueCell.cRange = cMajPisRg;
+                                    cCellRg.MergeCells();
+                                    cKeyValueCell.cRange = cCellRg;
                                     cKeyValueCell.sKText = (cInfoItems.cCellList[nSNum] as CPubKeyValueCell).sKText;
                                     cKeyValueCell.sVText = (cInfoItems.cCellList[nSNum] as CPubKeyValueCell).sVText;
                                     SaveCell(cKeyValueCell, enumRecType.kview);

@@ -50,16 +50,15 @@ namespace ReportOperate.PubData.mode
                         {
                             return;
                         }
-                        COutputData m_outData = outData;
                         /*已添加的高度*/
                         int AddedHei = 0;
                         SetExMeaPntsShow(worksheet, AddedHei, -1, null, true);
                         /*表示输出测量点数据的表头*/
                         AddedHei++;
-                        for (int pntIndex = 0; pntIndex < m_outData.cMeaPnts.Count; pntIndex++)
+                        for (int pntIndex = 0; pntIndex < outData.cMeaPnts.Count; pntIndex++)
                         {
                             /*输出输出变量*/
-                            SetExMeaPntsShow(worksheet, AddedHei, pntIndex, m_outData.cMeaPnts[pntIndex], false);
+                            SetExMeaPntsShow(worksheet, AddedHei, pntIndex, outData.cMeaPnts[pntIndex], false);
                             /*输出类别项增加*/
                             AddedHei++;
                         }
@@ -73,13 +72,13 @@ namespace ReportOperate.PubData.mode
         private void SetExMeaPic(CWorksheet worksheet,int AddedHei)
         {
             COutputEleInfo outEle = outputData as COutputEleInfo;
-            int LetTopMar = AddedHei + 1;
-            int LetLetMar = 1;
+            int nTopRow = AddedHei + 1;
+            int nLeftCol = 1;
             int PntPicLineNum = DataClass.CDataDefine.GetDisPntPicLineNum(outEle.EleData.cMeaPnts.cMeaPntsPic);
             if (PntPicLineNum <= 0) return;    // 没有测点图片时不合并
-            int RigButMar = AddedHei + PntPicLineNum;
-            int RigRigMar = cRange.GetCount(CRange.enumRegion.Column);
-            CRange meaPntsRng = worksheet.GetRange(LetTopMar, LetLetMar, RigButMar, RigRigMar, cRange);
+            int nBottomRow = AddedHei + PntPicLineNum;
+            int nRightCol = cRange.GetCount(CRange.enumRegion.Column);
+            CRange meaPntsRng = worksheet.GetRange(nTopRow, nLeftCol, nBottomRow, nRightCol, cRange);
             meaPntsRng.MergeCells();
             CExcPicCell cLabCell = new CExcPicCell(enumRecType.Pic);
             cLabCell.cRange = meaPntsRng;

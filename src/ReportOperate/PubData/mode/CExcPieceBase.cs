@@ -150,7 +150,7 @@ namespace ReportOperate.PubData.mode
             int baseC = 0;
             CExcTextCell cCell;
             CExcAccessCell cAccessCell;
-            COutputData elef = null;
+            COutputData cEleData = null;
             List<enumOutputType> itemList = null;
             COutputStyle cStyle = cEleInfo.EleStyle;
             if (this.pieceType == enumPieceType.enumCheck)
@@ -159,7 +159,7 @@ namespace ReportOperate.PubData.mode
             }
             else if (this.pieceType == enumPieceType.enumReport)
             {
-                elef = cEleInfo.EleData;
+                cEleData = cEleInfo.EleData;
                 itemList = cStyle.eOutList;
             }
             int itemC = itemList.Count <= 0 ? 0 : this.cRange.GetCount(CRange.enumRegion.Column) / itemList.Count;
@@ -230,7 +230,7 @@ namespace ReportOperate.PubData.mode
                                 iColpos = 1 + AddedHei;
                                 if (!isDisTit && rowsNum == 0)
                                 {
-                                    cCell.sText = elef.cTitle.sName + "/" + cEle.sName.ToString();
+                                    cCell.sText = cEleData.cTitle.sName + "/" + cEle.sName.ToString();
                                 }
                                 else
                                 {
@@ -287,7 +287,7 @@ namespace ReportOperate.PubData.mode
                                 cAccessCell = new CExcAccessCell(enumRecType.enumAccess);
                                 iRowpos = 1 + AddedHei;
                                 iColpos = 1 + AddedHei;
-                                cAccessCell.Scale = (double)((cEle.dUpTol - cEle.dDnTol) / 9f);
+                                cAccessCell.Scale = (cEle.dUpTol - cEle.dDnTol) / 9f;
                                 cAccessCell.AxisVernier = cEle.nDevDegree;
                                 cAccessCell.evalItemStyle = cStyle.cFormAppear.eEvalItem;
                                 baseC += itemC;
@@ -634,10 +634,10 @@ namespace ReportOperate.PubData.mode
             int baseC = 0;
             CExcTextCell cCell;
             CExcAccessCell cAccessCell;
-            COutputData elef = cEleInfo.EleData;
+            COutputData cEleData = cEleInfo.EleData;
             COutputStyle cStyle = cEleInfo.EleStyle;
             List<enumOutputType> itemList = cStyle.eOutList;
-            CRange cRange = null;
+            CRange cRowRange = null;
             if (this.pieceType == enumPieceType.enumCheck)
             {
                 if (itemList.Count <= 0)
@@ -654,10 +654,10 @@ namespace ReportOperate.PubData.mode
                         int iRow = 1;
                         int iColpos = 1 + AddedHei;
                         int iCol = 1;
-                        cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
-                        cRange.MergeCells();
+                        cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                        cRowRange.MergeCells();
                         cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
-                        cCell.cRange = cRange;	// 加入模板中的数组
+                        cCell.cRange = cRowRange;	// 加入模板中的数组
                         cCell.fFont = cStyle.cOutColName.TextFont;
                         cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
 
@@ -668,20 +668,20 @@ namespace ReportOperate.PubData.mode
             }
             else if (this.pieceType == enumPieceType.enumReport)
             {
-                if (elef.cItemList.Count <= 0)
+                if (cEleData.cItemList.Count <= 0)
                 {
                     return;
                 }
-                int itemC = this.cRange.GetCount(CRange.enumRegion.Column) / elef.cItemList.Count;
+                int itemC = this.cRange.GetCount(CRange.enumRegion.Column) / cEleData.cItemList.Count;
                 if (itemC <= 0)
                 {
                     return;
                 }
-                if (this.outputData == null || elef.cItemList.Count <= 0)
+                if (this.outputData == null || cEleData.cItemList.Count <= 0)
                 {
                     return;
                 }
-                for (int i = 0; i < elef.cItemList.Count; i++)
+                for (int i = 0; i < cEleData.cItemList.Count; i++)
                 {
                     switch (eOut)
                     {
@@ -692,20 +692,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = CDataDefine.GetSingleItemDisValue(elef.cItemList[i].eItem);
+                                cCell.sText = CDataDefine.GetSingleItemDisValue(cEleData.cItemList[i].eItem);
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -716,20 +716,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].sName.ToString(); ;
+                                cCell.sText = cEleData.cItemList[i].sName.ToString(); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -740,20 +740,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cAccessCell.Scale = (double)((elef.cItemList[i].dUpTol - elef.cItemList[i].dDnTol) / 9f);
-                                cAccessCell.AxisVernier = elef.cItemList[i].nDevDegree;
+                                cAccessCell.Scale = (cEleData.cItemList[i].dUpTol - cEleData.cItemList[i].dDnTol) / 9f;
+                                cAccessCell.AxisVernier = cEleData.cItemList[i].nDevDegree;
                                 cAccessCell.evalItemStyle = cStyle.cFormAppear.eEvalItem;
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cAccessCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cAccessCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cAccessCell, enumRecType.enumAccess);
                                 cAccessCell.BackCol = ColorTranslator.FromWin32(cStyle.cOutData.AccessBkColor);
                             }
@@ -765,20 +765,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dActual.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dActual.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -789,20 +789,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dNormal.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dNormal.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -813,20 +813,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dUpTol.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dUpTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -837,20 +837,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dDnTol.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dDnTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -861,20 +861,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dDev.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dDev.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -885,20 +885,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dBon.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dBon.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -909,20 +909,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dMax.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dMax.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;
@@ -933,20 +933,20 @@ namespace ReportOperate.PubData.mode
                                 int iRow = 1 + baseC;
                                 int iColpos = 1 + AddedHei;
                                 int iCol = itemC + baseC;
-                                cCell.sText = elef.cItemList[i].dMin.ToString(CPubData.ShowNumber); ;
+                                cCell.sText = cEleData.cItemList[i].dMin.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
-                                if (i == elef.cItemList.Count - 1)
+                                if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
                                 }
-                                cRange.MergeCells();
-                                cCell.cRange = cRange;	// 加入模板中的数组
+                                cRowRange.MergeCells();
+                                cCell.cRange = cRowRange;	// 加入模板中的数组
                                 this.SaveCell(cCell, enumRecType.enumText);
                             }
                             break;                        

@@ -67,9 +67,9 @@ namespace ReportOperate.PubData.mode
                 if (objVer is enumPubCellBase_Ver)
                 {
                     enumPubCellBase_Ver eVer = (enumPubCellBase_Ver)objVer;
-                    switch ((int)eVer)
+                    switch (eVer)
                     {
-                        case 201902:
+                        case enumPubCellBase_Ver.versionNum_201902:
                             {
                                 rRec = (Rectangle)info.GetValue("rRec", typeof(Rectangle));
                                 break;

@@ -63,11 +63,11 @@ namespace ReportOperate.PubData.mode
                         this.SaveCell(tmpNameTextCell,enumRecType.Text);
 
                         CPubTextCell tmpOtherTextCell = new CPubTextCell(enumRecType.Text);
-                        int tIO = rRectangle.X + rRectangle.Width / 2;
-                        int eTY = rRectangle.Y;
+                        int tIOX = rRectangle.X + rRectangle.Width / 2;
+                        int tIOY = rRectangle.Y;
                         int tIOW = rRectangle.Width * 5 / 12;
                         int tIOH = rRectangle.Height;
-                        tmpOtherTextCell.rRec = new Rectangle(tIO, eTY,tIOW,tIOH);
+                        tmpOtherTextCell.rRec = new Rectangle(tIOX, tIOY,tIOW,tIOH);
                         tmpOtherTextCell.sText = titInfo.cTitle.sOtherInfo;
                         tmpOtherTextCell.fFont = titStyle.TextFont;
                         tmpOtherTextCell.FontColor = ColorTranslator.FromWin32(titStyle.FontColor);

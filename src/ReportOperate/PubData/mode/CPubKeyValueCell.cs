@@ -124,9 +124,9 @@ namespace ReportOperate.PubData.mode
                 if (objVer is enumPubKeyValueCell_Ver)
                 {
                     enumPubKeyValueCell_Ver eVer = (enumPubKeyValueCell_Ver)objVer;
-                    switch ((int)eVer)
+                    switch (eVer)
                     {
-                        case 201902:
+                        case enumPubKeyValueCell_Ver.versionNum_201902:
                             {
                                 dKVRecRate = (double)info.GetValue("dKVRecRate", typeof(double));
                                 KFontColor = (Color)info.GetValue("KFontColor", typeof(Color));

@@ -39,9 +39,9 @@ namespace ReportOperate.PubData.mode
                     {
                         return;
                     }
-                    int addedHei1 = CDataDefine.GetDisPntPicLineNum(eleData.cMeaPnts.cMeaPntsPic);
+                    int iPntsPicLine = CDataDefine.GetDisPntPicLineNum(eleData.cMeaPnts.cMeaPntsPic);
                     int AddedHei = 0;
-                    int iCellHei = rRectangle.Height / (eleData.cMeaPnts.Count + 1 + addedHei1);
+                    int iCellHei = rRectangle.Height / (eleData.cMeaPnts.Count + 1 + iPntsPicLine);
 
                     // 1. 表头
                     this.SetMeaPntsShow(drawBoard, AddedHei, iCellHei, -1, null, true);
@@ -67,11 +67,11 @@ namespace ReportOperate.PubData.mode
             COutputData eleData = (this.outputData as COutputEleInfo).EleData;
             // 2.包络图
             CPubPicCell FuncCell = new CPubPicCell(enumRecType.PIC);
-            int iWid = this.rRectangle.X;
-            int iHei = this.rRectangle.Y + AddedHei;
+            int iX = this.rRectangle.X;
+            int iY = this.rRectangle.Y + AddedHei;
             int iW = this.rRectangle.Width;
             int iH = this.rRectangle.Height - AddedHei;
-            FuncCell.rRec = new Rectangle(iWid, iHei, iW, iH);
+            FuncCell.rRec = new Rectangle(iX, iY, iW, iH);
             FuncCell.pic = eleData.cMeaPnts.cMeaPntsPic;
             SaveCell(FuncCell, enumRecType.PIC);
 
@@ -92,15 +92,15 @@ namespace ReportOperate.PubData.mode
 
             COutputStyle EleStyle = (this.outputData as COutputEleInfo).EleStyle;
 
-            COutDataTextStyle TipStyle = EleStyle.cOutData;
+            COutDataTextStyle txtStyle = EleStyle.cOutData;
             for (int i = 0; i < cCellList.Count; i++)
             {
                 Rectangle rRec = cCellList[i].rRec;
 
                 /// 边框
-                Pen pMeatoRulerLine = new Pen(ColorTranslator.FromWin32(TipStyle.RectBorCol), 1);
-                drawBoard.DrawRectangle(pMeatoRulerLine, rRec);
-                pMeatoRulerLine.Dispose();
+                Pen pen = new Pen(ColorTranslator.FromWin32(txtStyle.RectBorCol), 1);
+                drawBoard.DrawRectangle(pen, rRec);
+                pen.Dispose();
             }
         }
 

@@ -120,9 +120,9 @@ namespace ReportOperate.PubData.mode
                 if (objVer is enumPubPicCell_Ver)
                 {
                     enumPubPicCell_Ver eVer = (enumPubPicCell_Ver)objVer;
-                    switch ((int)eVer)
+                    switch (eVer)
                     {
-                        case 201902:
+                        case enumPubPicCell_Ver.versionNum_201902:
                             {
                                 picPath = (string)info.GetValue("picPsth", typeof(string));
                                 pic = (Image)info.GetValue("pic", typeof(Image));

@@ -236,7 +236,7 @@ namespace ReportOperate.PubData.mode
                             Height5 = rRectangle.Height / cEleData.cItemList.Count;
                             cAccessCell = new CPubAccessCell(enumRecType.Access);
 
-                            cAccessCell.MidScale = (double)(cEle.dUpTol - cEle.dDnTol) / 2 + cEle.dDnTol;
+                            cAccessCell.MidScale = (cEle.dUpTol - cEle.dDnTol) / 2 + cEle.dDnTol;
                             cAccessCell.Scale = Math.Abs((cEle.dUpTol - cEle.dDnTol) / 9);
                             cAccessCell.AxisVernier = cEle.dDev;
                             cAccessCell.Degree = cEle.nDevDegree;
@@ -681,7 +681,7 @@ namespace ReportOperate.PubData.mode
                             int top3 = rRectangle.Y + AddedHei;
                             int width5 = rRectangle.Width / cEleData.cItemList.Count;
                             int height5 = rRectangle.Height / outputtypeList.Count;
-                            cAccessCell.MidScale = (double)(cEleData.cItemList[i].dUpTol - cEleData.cItemList[i].dDnTol) / 2 + cEleData.cItemList[i].dDnTol;
+                            cAccessCell.MidScale = (cEleData.cItemList[i].dUpTol - cEleData.cItemList[i].dDnTol) / 2 + cEleData.cItemList[i].dDnTol;
                             cAccessCell.Scale = Math.Abs((cEleData.cItemList[i].dUpTol - cEleData.cItemList[i].dDnTol) / 9);
                             cAccessCell.AxisVernier = cEleData.cItemList[i].dDev;
                             cAccessCell.Degree = cEleData.cItemList[i].nDevDegree;
@@ -948,7 +948,7 @@ namespace ReportOperate.PubData.mode
             }
 
             COutputStyle cStyle = (outputData as COutputEleInfo).EleStyle;
-            int row = 0;
+            int addedWid = 0;
             CPubTextCell cTxtCell;
             List<enumMeaColType> MeaPntsList = cStyle.eMeaPnts;
 
@@ -957,7 +957,7 @@ namespace ReportOperate.PubData.mode
                 if (MeaPntsList[i] != enumMeaColType.None)
                 {
                     cTxtCell = new CPubTextCell(enumRecType.Text);
-                    int left = rRectangle.X + row;
+                    int left = rRectangle.X + addedWid;
                     int top = 0;
                     int width = rRectangle.Width / MeaPntsList.Count;
                     if(isDisColName)
@@ -1005,7 +1005,7 @@ namespace ReportOperate.PubData.mode
                         cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                     }
                     cTxtCell.rRec = new Rectangle(left, top, width, LineH);
-                    row += width;
+                    addedWid += width;
                     if (i == MeaPntsList.Count - 1)
                     {
                         int width2 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度

@@ -36,7 +36,7 @@ namespace ReportOperate.PubData.mode
                 return;
             }
             // 判断数据的种类， 分配不同的数据片段
-            if ((outputData.outDataBase.cTitle.eType >= enumEleType.EmptyBmp && outputData.outDataBase.cTitle.eType <= enumEleType.Num) || (outputData.outDataBase.cTitle.eType == (enumEleType)(-1)))
+            if ((outputData.outDataBase.cTitle.eType >= enumEleType.EmptyBmp && outputData.outDataBase.cTitle.eType <= enumEleType.Num) || (outputData.outDataBase.cTitle.eType == enumEleType.eEleTypeUnknow))
             {
                 COutputEleInfo cOut = outputData as COutputEleInfo;
                 COutputData cOutData = cOut.EleData;
@@ -100,9 +100,9 @@ namespace ReportOperate.PubData.mode
                 {
                     case enumSpanData_Mode.COMBOX:
                         CPubDataColNamePiece comboxColPP = new CPubDataColNamePiece(enumPieceType.ColData);
-                        Rectangle rrec_1 = new Rectangle(ColRec.X, ColRec.Y, ColRec.Width, ColRec.Height);
-                        string Uid_1 = enumPieceType.ColData.ToString() + iPieceNum;
-                        comboxColPP.SetDataColDraParams(cOut, rrec_1, enumPieceType.ColData, Uid_1, enumDataColNamePiece_Mode.ItemOutDis);
+                        Rectangle comboxRec = new Rectangle(ColRec.X, ColRec.Y, ColRec.Width, ColRec.Height);
+                        string comboxUid = enumPieceType.ColData.ToString() + iPieceNum;
+                        comboxColPP.SetDataColDraParams(cOut, comboxRec, enumPieceType.ColData, comboxUid, enumDataColNamePiece_Mode.ItemOutDis);
                         SavePiece(comboxColPP);
                         break;
                     case enumSpanData_Mode.COL_ITEM_OUT:
@@ -221,12 +221,12 @@ namespace ReportOperate.PubData.mode
                 return;
             }
             // 判断数据的种类， 分配不同的数据片段
-            if ((outputData.outDataBase.cTitle.eType >= enumEleType.EmptyBmp && outputData.outDataBase.cTitle.eType <= enumEleType.Num) || (outputData.outDataBase.cTitle.eType == (enumEleType)(-1)))
+            if ((outputData.outDataBase.cTitle.eType >= enumEleType.EmptyBmp && outputData.outDataBase.cTitle.eType <= enumEleType.Num) || (outputData.outDataBase.cTitle.eType == enumEleType.eEleTypeUnknow))
             {
                 COutputEleInfo cOut = outputData as COutputEleInfo;
                 COutputStyle EleStyle = cOut.EleStyle;
-                enumBorderStyle em = EleStyle.cFormAppear.eBorderStyle;
-                if (em == enumBorderStyle.SINGLE_LINE)
+                enumBorderStyle eBorderStyle = EleStyle.cFormAppear.eBorderStyle;
+                if (eBorderStyle == enumBorderStyle.SINGLE_LINE)
                 {
                     Color BorderColor = System.Drawing.ColorTranslator.FromWin32(EleStyle.cFormAppear.BorderColor);
                     int BorderWidth = EleStyle.cFormAppear.BorderThick;

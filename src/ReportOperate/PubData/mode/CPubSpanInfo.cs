@@ -40,12 +40,12 @@ namespace ReportOperate.PubData.mode
                 case enumSpanInfo_Mode.versionMode_201902:
                     {
                         /*操作员信息*/
-                        CPubInfoPiece CDataTitle = new CPubInfoPiece(enumPieceType.info);
+                        CPubInfoPiece CDataInfo = new CPubInfoPiece(enumPieceType.info);
                         Rectangle infoRec = new Rectangle(rColRectangle.X, rColRectangle.Y,
                             rColRectangle.Width, rColRectangle.Height);
                         string RowName = enumPieceType.info.ToString() + "1";  // 名称固定，重绘时SavePiece不重复加入
-                        CDataTitle.SetInfoDraParams(cInfoData, infoRec, enumPieceType.info, RowName);
-                        SavePiece(CDataTitle);
+                        CDataInfo.SetInfoDraParams(cInfoData, infoRec, enumPieceType.info, RowName);
+                        SavePiece(CDataInfo);
                     }
                     break;
                 default:

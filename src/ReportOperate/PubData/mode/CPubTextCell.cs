@@ -78,9 +78,9 @@ namespace ReportOperate.PubData.mode
                 if (objVer is enumPubTextCell_Ver)
                 {
                     enumPubTextCell_Ver eVer = (enumPubTextCell_Ver)objVer;
-                    switch ((int)eVer)
+                    switch (eVer)
                     {
-                        case 201902:
+                        case enumPubTextCell_Ver.versionNum_201902:
                             {
                                 FontColor = (Color)info.GetValue("FontColor", typeof(Color));
                                 fFont = (Font)info.GetValue("fFont", typeof(Font));

@@ -324,9 +324,9 @@ namespace ReportOperate.DataClass
             }
             return enumLanuage.eLanuage_en_US;
         }
-        public static Color GetColor(int eleDataType, Color defult)
+        public static Color GetColor(int nColor, Color defult)
         {
-            return ColorTranslator.FromWin32(eleDataType);
+            return ColorTranslator.FromWin32(nColor);
         }
 
         public static enumEleBaseType GetEleType(enumEleType type)

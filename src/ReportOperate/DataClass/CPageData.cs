@@ -350,7 +350,7 @@ namespace ReportOperate.DataClass
             {
                 cData = new CInfoData();
             }
-            ((CTableTextBaseStyle)this.cInfoStyle).CopyTo((CTableTextBaseStyle)cData.cInfoStyle);
+            this.cInfoStyle.CopyTo(cData.cInfoStyle);
             cInfoItems.CopyTo(cData.cInfoItems);
             return 0;
         }

@@ -96,13 +96,13 @@ namespace ReportOperate.DataClass
             Stream flowFile = null;
             BinaryFormatter format = new BinaryFormatter();
             format.Binder = new StyleDataBinder();
-            string filenamesdf = Path.Combine(ProFolPath, ProName + Stylefix);
-            if (File.Exists(filenamesdf))
+            string fileName = Path.Combine(ProFolPath, ProName + Stylefix);
+            if (File.Exists(fileName))
             {
                 CStyleData cData = null;
                 try
                 {
-                    flowFile = File.Open(filenamesdf, FileMode.Open);
+                    flowFile = File.Open(fileName, FileMode.Open);
                     cData = format.Deserialize(flowFile) as CStyleData;
                     flowFile.Close();
                 }

@@ -78,15 +78,15 @@ namespace ReportOperate.DataClass
         /// <param name="context"></param>
         protected CHeadFootStyleData(SerializationInfo info, StreamingContext context)
         {
-            Object orj = info.GetValue("enumHeadFootStyleData_Ver", typeof(enumHeadFootStyleData_Ver));
-            if (orj != null)
+            Object obj = info.GetValue("enumHeadFootStyleData_Ver", typeof(enumHeadFootStyleData_Ver));
+            if (obj != null)
             {
                 enumHeadFootStyleData_Ver eVer;
-                if ((orj is enumHeadFootStyleData_Ver) == false)
+                if ((obj is enumHeadFootStyleData_Ver) == false)
                 {
                     return;
                 }
-                eVer = (enumHeadFootStyleData_Ver)orj;
+                eVer = (enumHeadFootStyleData_Ver)obj;
                 switch (eVer)
                 {
                     case enumHeadFootStyleData_Ver.versionNum_201902:
@@ -192,10 +192,10 @@ namespace ReportOperate.DataClass
         protected CRpt_Title(SerializationInfo info, StreamingContext context)
         {
 
-            Object orj = info.GetValue("VerTitle", typeof(eVer_RptTitle));
-            if (orj is eVer_RptTitle)
+            Object obj = info.GetValue("VerTitle", typeof(eVer_RptTitle));
+            if (obj is eVer_RptTitle)
             {
-                eVer_RptTitle eVer = (eVer_RptTitle)orj;
+                eVer_RptTitle eVer = (eVer_RptTitle)obj;
                 switch (eVer)
                 {
                     case eVer_RptTitle.ver_Title202007:
@@ -281,10 +281,10 @@ namespace ReportOperate.DataClass
         /// <param name="context"></param>
         protected CRpt_InfoItem(SerializationInfo info, StreamingContext context)
         {
-            Object orj = info.GetValue("enumInfoData_Ver", typeof(eVer_RptInfo));
-            if (orj is eVer_RptInfo)
+            Object obj = info.GetValue("enumInfoData_Ver", typeof(eVer_RptInfo));
+            if (obj is eVer_RptInfo)
             {
-                eVer_RptInfo eVer = (eVer_RptInfo)orj;
+                eVer_RptInfo eVer = (eVer_RptInfo)obj;
                 switch (eVer)
                 {
                     case eVer_RptInfo.ver_Info202007:
@@ -402,10 +402,10 @@ namespace ReportOperate.DataClass
         protected CReport_Data(SerializationInfo info, StreamingContext context)
         {
 
-            Object orj = info.GetValue("Ver_Rpt", typeof(eVer_Rpt));
-            if (orj is eVer_Rpt)
+            Object obj = info.GetValue("Ver_Rpt", typeof(eVer_Rpt));
+            if (obj is eVer_Rpt)
             {
-                eVer_Rpt eVer = (eVer_Rpt)orj;
+                eVer_Rpt eVer = (eVer_Rpt)obj;
                 switch (eVer)
                 {
                     case eVer_Rpt.Ver_Rpt20200713:
@@ -447,7 +447,7 @@ namespace ReportOperate.DataClass
         {
             #region =============================================
             System.IO.Stream stream = null;
-            BinaryFormatter b = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
 
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return false;
             string sFileName = Path.Combine(ProFolPath, "Data", ProName + "_Report.rep");
@@ -458,13 +458,13 @@ namespace ReportOperate.DataClass
             stream = File.Open(sFileName, FileMode.Create);
             try
             {
-                b.Serialize(stream, m_RptStyle);
+                formatter.Serialize(stream, m_RptStyle);
                 stream.Flush();
-                b.Serialize(stream, m_RptTitle);
+                formatter.Serialize(stream, m_RptTitle);
                 stream.Flush();
-                b.Serialize(stream, m_RptInfo);
+                formatter.Serialize(stream, m_RptInfo);
                 stream.Flush();
-                b.Serialize(stream, m_OutInfoList);
+                formatter.Serialize(stream, m_OutInfoList);
                 stream.Flush();
             }
             finally
@@ -491,17 +491,17 @@ namespace ReportOperate.DataClass
                     File.Delete(FileName);
                 }
                 System.IO.Stream stream = null;
-                BinaryFormatter b = new BinaryFormatter();
+                BinaryFormatter formatter = new BinaryFormatter();
                 stream = File.Open(FileName, FileMode.Create);
                 try
                 {
-                    b.Serialize(stream, m_RptStyle);
+                    formatter.Serialize(stream, m_RptStyle);
                     stream.Flush();
-                    b.Serialize(stream, m_RptTitle);
+                    formatter.Serialize(stream, m_RptTitle);
                     stream.Flush();
-                    b.Serialize(stream, m_RptInfo);
+                    formatter.Serialize(stream, m_RptInfo);
                     stream.Flush();
-                    b.Serialize(stream, m_OutInfoList);
+                    formatter.Serialize(stream, m_OutInfoList);
                     stream.Flush();
                 }
                 finally
@@ -527,8 +527,8 @@ namespace ReportOperate.DataClass
         {
             if (sFilePath == "") return null;
             System.IO.Stream stream = null;
-            BinaryFormatter b = new BinaryFormatter();
-            b.Binder = new CStyleData.StyleDataBinder();
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new CStyleData.StyleDataBinder();
             string FileName = sFilePath;
             CReport_Data structFile = null;
             if (File.Exists(FileName))
@@ -538,10 +538,10 @@ namespace ReportOperate.DataClass
                     stream = File.Open(FileName, FileMode.Open);
                     structFile = new CReport_Data();
 
-                    structFile.m_RptStyle = b.Deserialize(stream) as CStyleData;
-                    structFile.m_RptTitle = b.Deserialize(stream) as CRpt_Title;
-                    structFile.m_RptInfo = b.Deserialize(stream) as CRpt_InfoItem;
-                    structFile.m_OutInfoList = b.Deserialize(stream) as COutputInfoList;
+                    structFile.m_RptStyle = formatter.Deserialize(stream) as CStyleData;
+                    structFile.m_RptTitle = formatter.Deserialize(stream) as CRpt_Title;
+                    structFile.m_RptInfo = formatter.Deserialize(stream) as CRpt_InfoItem;
+                    structFile.m_OutInfoList = formatter.Deserialize(stream) as COutputInfoList;
 
                     stream.Close();
                 }
@@ -570,8 +570,8 @@ namespace ReportOperate.DataClass
             sinfo = "";
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return null;
             System.IO.Stream stream = null;
-            BinaryFormatter b = new BinaryFormatter();
-            b.Binder = new CStyleData.StyleDataBinder();
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new CStyleData.StyleDataBinder();
             string sFileName = Path.Combine(ProFolPath, "Data", ProName + "_Report.rep");
             CReport_Data structFile = null;
             if (File.Exists(sFileName))
@@ -581,10 +581,10 @@ namespace ReportOperate.DataClass
                     stream = File.Open(sFileName, FileMode.Open);
                     structFile = new CReport_Data();
 
-                    structFile.m_RptStyle = b.Deserialize(stream) as CStyleData;
-                    structFile.m_RptTitle = b.Deserialize(stream) as CRpt_Title;
-                    structFile.m_RptInfo = b.Deserialize(stream) as CRpt_InfoItem;
-                    structFile.m_OutInfoList = b.Deserialize(stream) as COutputInfoList;
+                    structFile.m_RptStyle = formatter.Deserialize(stream) as CStyleData;
+                    structFile.m_RptTitle = formatter.Deserialize(stream) as CRpt_Title;
+                    structFile.m_RptInfo = formatter.Deserialize(stream) as CRpt_InfoItem;
+                    structFile.m_OutInfoList = formatter.Deserialize(stream) as COutputInfoList;
 
                     stream.Close();
 
@@ -677,15 +677,15 @@ namespace ReportOperate.DataClass
         /// <param name="context"></param>
         protected CWorkData(SerializationInfo info, StreamingContext context)
         {
-            Object orj = info.GetValue("enumWorkData_Ver", typeof(enumWorkData_Ver));
-            if (orj != null)
+            Object obj = info.GetValue("enumWorkData_Ver", typeof(enumWorkData_Ver));
+            if (obj != null)
             {
                 enumWorkData_Ver eVer;
-                if ((orj is enumWorkData_Ver) == false)
+                if ((obj is enumWorkData_Ver) == false)
                 {
                     return;
                 }
-                eVer = (enumWorkData_Ver)orj;
+                eVer = (enumWorkData_Ver)obj;
                 switch (eVer)
                 {
                     case enumWorkData_Ver.versionNum_201902:
@@ -719,7 +719,7 @@ namespace ReportOperate.DataClass
         {
             #region =============================================
             System.IO.Stream stream = null;
-            BinaryFormatter b = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
 
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return false;
             string sFileName = ProFolPath + @"\Data\" + ProName + "_Report.rep";
@@ -730,9 +730,9 @@ namespace ReportOperate.DataClass
             stream = File.Open(sFileName, FileMode.Create);
             try
             {
-                b.Serialize(stream, cPageData);
+                formatter.Serialize(stream, cPageData);
                 stream.Flush();
-                b.Serialize(stream, cStyleData);
+                formatter.Serialize(stream, cStyleData);
                 stream.Flush();
             }
             finally
@@ -754,8 +754,8 @@ namespace ReportOperate.DataClass
             sinfo = "";
             if (ProFolPath == null || ProFolPath == "" || ProName == null || ProName == "") return null;
             System.IO.Stream stream = null;
-            BinaryFormatter b = new BinaryFormatter();
-            b.Binder = new CStyleData.StyleDataBinder();
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new CStyleData.StyleDataBinder();
             string sFileName = ProFolPath + @"\Data\" + ProName + "_Report.rep";
             CWorkData structFile = null;
             if (File.Exists(sFileName))
@@ -765,8 +765,8 @@ namespace ReportOperate.DataClass
                     stream = File.Open(sFileName, FileMode.Open);
                     structFile = new CWorkData();
 
-                    structFile.cPageData = b.Deserialize(stream) as CPageData;
-                    structFile.cStyleData = b.Deserialize(stream) as CStyleData;
+                    structFile.cPageData = formatter.Deserialize(stream) as CPageData;
+                    structFile.cStyleData = formatter.Deserialize(stream) as CStyleData;
 
                     stream.Close();
                 }

@@ -395,8 +395,8 @@ namespace ReportOperate.FormParts
         {
             COutputStyle cStyle=((COutputEleInfo)m_CurInfoBase).EleStyle;
             if (m_pRptData == null || cStyle.eOutList.Count <= 0) return;
-            //strRemaingItems保存当前支持的输出元素顺序
-            List<enumOutputType> strRemaingItems = CDataDefine.eOutList.GetRange(0, CDataDefine.eOutList.Count);
+            //eRemainItems保存当前支持的输出元素顺序
+            List<enumOutputType> eRemainItems = CDataDefine.eOutList.GetRange(0, CDataDefine.eOutList.Count);
            
             int nItemNo = 0;
 
@@ -407,17 +407,17 @@ namespace ReportOperate.FormParts
                 {
                     CtrlCLB_EI_Items.Items.Add(CDataDefine.GetItemDisValue(cStyle.eOutList[i]));
                     CtrlCLB_EI_Items.SetItemChecked(CtrlCLB_EI_Items.Items.Count - 1, true);//将元素添加到选择框
-                    if (strRemaingItems.Contains(cStyle.eOutList[i])) strRemaingItems.Remove(cStyle.eOutList[i]);//将元素移除
+                    if (eRemainItems.Contains(cStyle.eOutList[i])) eRemainItems.Remove(cStyle.eOutList[i]);//将元素移除
                     nItemNo++;
                 }
 
             }
 
-            for (int i = 0; i < strRemaingItems.Count; i++)//将剩余元素添加到选择框
+            for (int i = 0; i < eRemainItems.Count; i++)//将剩余元素添加到选择框
             {
-                if (!CtrlCLB_EI_Items.Items.Contains(strRemaingItems[i].ToString()) && strRemaingItems[i] != enumOutputType.N)
+                if (!CtrlCLB_EI_Items.Items.Contains(eRemainItems[i].ToString()) && eRemainItems[i] != enumOutputType.N)
                 {
-                    CtrlCLB_EI_Items.Items.Add(CDataDefine.GetItemDisValue(strRemaingItems[i]));
+                    CtrlCLB_EI_Items.Items.Add(CDataDefine.GetItemDisValue(eRemainItems[i]));
                     CtrlCLB_EI_Items.SetItemChecked(nItemNo, false);
                     nItemNo++;
                 }
@@ -473,10 +473,10 @@ namespace ReportOperate.FormParts
             {
                 if (CtrlCLB_EI_Items.GetItemChecked(i))//只保存checked的
                 {
-                    enumOutputType eNum = CDataDefine.GetItemTypeValue(CtrlCLB_EI_Items.Items[i].ToString());
-                    if (!cOut.eOutList.Contains(eNum))
+                    enumOutputType eOutType = CDataDefine.GetItemTypeValue(CtrlCLB_EI_Items.Items[i].ToString());
+                    if (!cOut.eOutList.Contains(eOutType))
                     {
-                        cOut.eOutList.Add(eNum);
+                        cOut.eOutList.Add(eOutType);
                     }
                 }
             }

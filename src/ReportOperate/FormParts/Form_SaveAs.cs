@@ -66,7 +66,7 @@ namespace ReportOperate.FormParts
         private void CtrlBut_Scan_Click(object sender, EventArgs e)
         {
             if (CtrlTB_ProPath.Text != "" && CtrlTB_ProPath.Text != null)
-                CtrlFBD_FolderCre.SelectedPath = CtrlTB_ProPath.Text.ToString().Trim();
+                CtrlFBD_FolderCre.SelectedPath = CtrlTB_ProPath.Text.Trim();
             if (CtrlFBD_FolderCre.ShowDialog() == DialogResult.OK)
             {
                 CtrlTB_ProPath.Text = CtrlFBD_FolderCre.SelectedPath;

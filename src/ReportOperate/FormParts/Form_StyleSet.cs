@@ -271,12 +271,12 @@ namespace ReportOperate.FormParts
             CtrlTB_HI_Front.Text = cStyleData.cHeadFootStyle.HTextFront.ToString();
             CtrlComB_HI_After.SelectedIndex = (int)cStyleData.cHeadFootStyle.HTextAfter;
             HeadFont = cStyleData.cHeadFootStyle.HTextFont;
-            HeadFontCol = ColorTranslator.FromWin32((int)cStyleData.cHeadFootStyle.HFontColor);
+            HeadFontCol = ColorTranslator.FromWin32(cStyleData.cHeadFootStyle.HFontColor);
 
             CtrlTB_FI_Front.Text = cStyleData.cHeadFootStyle.FTextFront.ToString();
             CtrlComB_FI_After.SelectedIndex = (int)cStyleData.cHeadFootStyle.FTextAfter;
             FootFont = cStyleData.cHeadFootStyle.FTextFont;
-            FootFontCol = ColorTranslator.FromWin32((int)cStyleData.cHeadFootStyle.FFontColor);
+            FootFontCol = ColorTranslator.FromWin32(cStyleData.cHeadFootStyle.FFontColor);
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace ReportOperate.FormParts
             if (sender is TextBox)
             {
                 TextBox tB = (sender as TextBox);
-                double iGetInt = CPubData.ToDouble(tB.Text.Trim());
+                double dGetNum = CPubData.ToDouble(tB.Text.Trim());
 
                 int iDefInt = 0;
 
@@ -529,7 +529,7 @@ namespace ReportOperate.FormParts
                     iDefInt = (int)(cStyleData.cPageStyle.RightDis.defNum * 25.4 / CPubData.ToDouble(cGetScreenDPI.DpiX.ToString()));
                 }
 
-                if (iGetInt < iDefInt)
+                if (dGetNum < iDefInt)
                 {
                     tB.Text = iDefInt.ToString(CPubData.ShowNumber);
 
@@ -600,19 +600,19 @@ namespace ReportOperate.FormParts
         /// <param name="e"></param>
         private void Form_StyleSet_KeyDown(object sender, KeyEventArgs e)
         {
-            CLineKeysBase f = HotKey.GetFunction(e);
+            CLineKeysBase cKey = HotKey.GetFunction(e);
 
-            if (f == null)
+            if (cKey == null)
             {
                 return;
             }
-            if (f.sModuleName == HotKey.sCurrencyHotkey)
+            if (cKey.sModuleName == HotKey.sCurrencyHotkey)
             {
-                if (f.sFunctionName == HotKey.sOK)
+                if (cKey.sFunctionName == HotKey.sOK)
                 {
                     CtrlBut_Apply.PerformClick();
                 }
-                else if (f.sFunctionName == HotKey.sCancel)
+                else if (cKey.sFunctionName == HotKey.sCancel)
                 {
                     CtrlBut_Cancel.PerformClick();
                 }

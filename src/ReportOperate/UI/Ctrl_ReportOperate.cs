@@ -472,11 +472,11 @@ namespace ReportOperate
         /// <summary>
         /// 插入报告显示信息：在插入位置之后插入新信息；点中的是显示信息时修改它
         /// </summary>
-        private void SetTipInfoForm(string insertName, string s2)
+        private void SetTipInfoForm(string insertName, string sDefText)
         {
             COutputOtherTipInfomationInfo cTip = m_RptData.m_OutInfoList.Find(CDataDefine.InsertLocation) as COutputOtherTipInfomationInfo;
             bool bNew = cTip == null;
-            string sText = bNew ? s2 : cTip.outDataBase.sOutputValue;
+            string sText = bNew ? sDefText : cTip.outDataBase.sOutputValue;
             if (!InputText(ref sText)) return;
             if (bNew)
             {

@@ -139,39 +139,39 @@ namespace ReportHost
             {
                 string sLine = sRawLine.Split('#')[0].Trim();
                 if (sLine == "") continue;
-                string[] s = sLine.Split(';');
-                for (int i = 0; i < s.Length; i++) s[i] = s[i].Trim();
-                if (s[0] == "point")
+                string[] sFields = sLine.Split(';');
+                for (int i = 0; i < sFields.Length; i++) sFields[i] = sFields[i].Trim();
+                if (sFields[0] == "point")
                 {
                     CMeaPoint pnt = new CMeaPoint();
-                    pnt.X = ToDouble(s[1]); pnt.Y = ToDouble(s[2]); pnt.Z = ToDouble(s[3]);
-                    pnt.I = ToDouble(s[4]); pnt.J = ToDouble(s[5]); pnt.K = ToDouble(s[6]);
+                    pnt.X = ToDouble(sFields[1]); pnt.Y = ToDouble(sFields[2]); pnt.Z = ToDouble(sFields[3]);
+                    pnt.I = ToDouble(sFields[4]); pnt.J = ToDouble(sFields[5]); pnt.K = ToDouble(sFields[6]);
                     cData.cMeaPnts.Add(pnt);
                     cData.cMeaPnts.isDisMeaPnts = true;
                     continue;
                 }
-                if (cData == null || cData.cTitle.sName != s[0])
+                if (cData == null || cData.cTitle.sName != sFields[0])
                 {
                     cData = new COutputData();
-                    cData.cTitle.sName = s[0];
-                    cData.cTitle.eType = (enumEleType)Enum.Parse(typeof(enumEleType), s[1]);
+                    cData.cTitle.sName = sFields[0];
+                    cData.cTitle.eType = (enumEleType)Enum.Parse(typeof(enumEleType), sFields[1]);
                     datas.Add(cData);
                 }
                 CEleOutputCellData cItem = new CEleOutputCellData();
                 enumElementItem eItem;
-                if (Enum.TryParse(s[2], out eItem))
+                if (Enum.TryParse(sFields[2], out eItem))
                 {
                     cItem.eItem = eItem;
                     cItem.sName = CDataDefine.GetSingleItemDisValue(eItem);
                 }
                 else
                 {
-                    cItem.sName = s[2];
+                    cItem.sName = sFields[2];
                 }
-                cItem.dActual = ToDouble(s[3]);
-                cItem.dNormal = ToDouble(s[4]);
-                cItem.dUpTol = ToDouble(s[5]);
-                cItem.dDnTol = ToDouble(s[6]);
+                cItem.dActual = ToDouble(sFields[3]);
+                cItem.dNormal = ToDouble(sFields[4]);
+                cItem.dUpTol = ToDouble(sFields[5]);
+                cItem.dDnTol = ToDouble(sFields[6]);
                 cItem.dDev = cItem.dActual - cItem.dNormal;
                 cItem.nDevDegree = GetDevDegree(cItem.dDev, cItem.dUpTol, cItem.dDnTol);
                 cData.cItemList.Add(cItem);
@@ -188,8 +188,8 @@ namespace ReportHost
             if (dDev < dDnTol) return -5;
             double dScale = (dUpTol - dDnTol) / 9;
             if (dScale <= 0) return 0;
-            int n = (int)Math.Round((dDev - ((dUpTol - dDnTol) / 2 + dDnTol)) / dScale);
-            return Math.Max(-4, Math.Min(4, n));
+            int nDegree = (int)Math.Round((dDev - ((dUpTol - dDnTol) / 2 + dDnTol)) / dScale);
+            return Math.Max(-4, Math.Min(4, nDegree));
         }
 
         private static double ToDouble(string s)

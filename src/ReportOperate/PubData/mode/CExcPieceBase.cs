@@ -174,22 +174,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumClm:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if(this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);    
                             }
                             else if(this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = CDataDefine.GetSingleItemDisValue(cEle.eItem);
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -198,11 +198,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if(i == itemList.Count-1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -212,22 +212,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumClv:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if(this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);    
                             }
                             else if(this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 if (!isDisTit && rowsNum == 0)
                                 {
                                     cCell.sText = cEleData.cTitle.sName + "/" + cEle.sName.ToString();
@@ -243,11 +243,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -256,15 +256,15 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.enumAnz:
                         {   
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
@@ -272,11 +272,11 @@ namespace ReportOperate.PubData.mode
                                 CRange cRowRange = null;
                                 if (i == itemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -285,8 +285,8 @@ namespace ReportOperate.PubData.mode
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
                                 cAccessCell = new CExcAccessCell(enumRecType.enumAccess);
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cAccessCell.Scale = (cEle.dUpTol - cEle.dDnTol) / 9f;
                                 cAccessCell.AxisVernier = cEle.nDevDegree;
                                 cAccessCell.evalItemStyle = cStyle.cFormAppear.eEvalItem;
@@ -294,11 +294,11 @@ namespace ReportOperate.PubData.mode
                                 CRange cRowRange = null;
                                 if (i == itemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cAccessCell.cRange = cRowRange;	// 加入模板中的数组
@@ -310,22 +310,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumAct:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dActual.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -334,11 +334,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -348,22 +348,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumSta:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dNormal.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -372,11 +372,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -386,22 +386,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumUpL:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dUpTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -410,11 +410,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -424,22 +424,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumDnL:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dDnTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -448,11 +448,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -462,22 +462,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumDev:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dDev.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -486,11 +486,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -500,22 +500,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumBon:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dBon.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -524,11 +524,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -538,22 +538,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumMax:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dMax.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -562,11 +562,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -576,22 +576,22 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.enumMin:
                         {
                             cCell = new CExcTextCell(enumRecType.enumText);
-                            int iRowpos = 0;
-                            int iRow = 1 + baseC;
-                            int iColpos = 0;
-                            int iCol = itemC + baseC;
+                            int iTopRow = 0;
+                            int iLeftCol = 1 + baseC;
+                            int iBottomRow = 0;
+                            int iRightCol = itemC + baseC;
                             if (this.pieceType == enumPieceType.enumCheck)
                             {
-                                iRowpos = 1;
-                                iColpos = 1;
+                                iTopRow = 1;
+                                iBottomRow = 1;
                                 cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                                 cCell.fFont = cStyle.cOutColName.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutColName.FontColor);
                             }
                             else if (this.pieceType == enumPieceType.enumReport)
                             {
-                                iRowpos = 1 + AddedHei;
-                                iColpos = 1 + AddedHei;
+                                iTopRow = 1 + AddedHei;
+                                iBottomRow = 1 + AddedHei;
                                 cCell.sText = cEle.dMin.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
@@ -600,11 +600,11 @@ namespace ReportOperate.PubData.mode
                             CRange cRowRange = null;
                             if (i == itemList.Count - 1)
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                             }
                             else
                             {
-                                cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                             }
                             cRowRange.MergeCells();
                             cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -650,11 +650,11 @@ namespace ReportOperate.PubData.mode
                     for (int i = 0; i < itemList.Count; i++)
                     {
                         cCell = new CExcTextCell(enumRecType.enumText);
-                        int iRowpos = 1 + AddedHei;
-                        int iRow = 1;
-                        int iColpos = 1 + AddedHei;
-                        int iCol = 1;
-                        cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                        int iTopRow = 1 + AddedHei;
+                        int iLeftCol = 1;
+                        int iBottomRow = 1 + AddedHei;
+                        int iRightCol = 1;
+                        cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                         cRowRange.MergeCells();
                         cCell.sText = CDataDefine.GetItemDisValue(itemList[i]);
                         cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -688,21 +688,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumClm:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = CDataDefine.GetSingleItemDisValue(cEleData.cItemList[i].eItem);
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -712,21 +712,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumClv:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].sName.ToString(); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -736,21 +736,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumAnz:
                             {
                                 cAccessCell = new CExcAccessCell(enumRecType.enumAccess);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cAccessCell.Scale = (cEleData.cItemList[i].dUpTol - cEleData.cItemList[i].dDnTol) / 9f;
                                 cAccessCell.AxisVernier = cEleData.cItemList[i].nDevDegree;
                                 cAccessCell.evalItemStyle = cStyle.cFormAppear.eEvalItem;
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cAccessCell.cRange = cRowRange;	// 加入模板中的数组
@@ -761,21 +761,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumAct:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dActual.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -785,21 +785,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumSta:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dNormal.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -809,21 +809,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumUpL:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dUpTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -833,21 +833,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumDnL:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dDnTol.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -857,21 +857,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumDev:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dDev.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -881,21 +881,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumBon:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dBon.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -905,21 +905,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumMax:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dMax.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -929,21 +929,21 @@ namespace ReportOperate.PubData.mode
                         case enumOutputType.enumMin:
                             {
                                 cCell = new CExcTextCell(enumRecType.enumText);
-                                int iRowpos = 1 + AddedHei;
-                                int iRow = 1 + baseC;
-                                int iColpos = 1 + AddedHei;
-                                int iCol = itemC + baseC;
+                                int iTopRow = 1 + AddedHei;
+                                int iLeftCol = 1 + baseC;
+                                int iBottomRow = 1 + AddedHei;
+                                int iRightCol = itemC + baseC;
                                 cCell.sText = cEleData.cItemList[i].dMin.ToString(CPubData.ShowNumber); ;
                                 cCell.fFont = cStyle.cOutData.TextFont;
                                 cCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                                 baseC+= itemC;
                                 if (i == cEleData.cItemList.Count - 1)
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                                 }
                                 else
                                 {
-                                    cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                                    cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                                 }
                                 cRowRange.MergeCells();
                                 cCell.cRange = cRowRange;	// 加入模板中的数组
@@ -985,14 +985,14 @@ namespace ReportOperate.PubData.mode
                 if (itemList[i] != enumMeaColType.enumNone)
                 {
                     cCell = new CExcTextCell(enumRecType.enumText);
-                    int iRowpos = 0;
-                    int iRow = 1 + baseC;
-                    int iColpos = 0;
-                    int iCol = itemC + baseC;
+                    int iTopRow = 0;
+                    int iLeftCol = 1 + baseC;
+                    int iBottomRow = 0;
+                    int iRightCol = itemC + baseC;
                     if (isDisColName)
                     {
-                        iRowpos = 1;
-                        iColpos = 1;
+                        iTopRow = 1;
+                        iBottomRow = 1;
                         cCell.sText = CDataDefine.GetMeaPntsDisValue(itemList[i]);
                         cCell.BackCol = ColorTranslator.FromWin32(cStyle.cOutColName.BackColor);
                         cCell.fFont = cStyle.cOutColName.TextFont;
@@ -1000,8 +1000,8 @@ namespace ReportOperate.PubData.mode
                     }
                     else
                     {
-                        iRowpos = 1 + AddedHei;
-                        iColpos = 1 + AddedHei;
+                        iTopRow = 1 + AddedHei;
+                        iBottomRow = 1 + AddedHei;
                         string disText = "";
                         switch (itemList[i])
                         {
@@ -1055,11 +1055,11 @@ namespace ReportOperate.PubData.mode
                     CRange cRowRange = null;
                     if (i == itemList.Count - 1)
                     {
-                        cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
+                        cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, this.cRange.GetCount(CRange.enumRegion.Column), this.cRange);
                     }
                     else
                     {
-                        cRowRange = worksheet.GetRange(iRowpos, iRow, iColpos, iCol, this.cRange);
+                        cRowRange = worksheet.GetRange(iTopRow, iLeftCol, iBottomRow, iRightCol, this.cRange);
                     }
                     cRowRange.MergeCells();
                     cCell.cRange = cRowRange;	// 加入模板中的数组

@@ -113,7 +113,7 @@ namespace ReportOperate.PubData.mode
             {
                 return;
             }
-            int Index = 0;//索引对象
+            int addedWid = 0;//已绘制的宽度
             CPubTextCell cTxtCell;
             CPubAccessCell cAccessCell;
             COutputData cEleData = null;
@@ -139,7 +139,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Title:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left1 = rRectangle.X + Index;
+                        int left1 = rRectangle.X + addedWid;
                         int top1 = 0;
                         int width1 = rRectangle.Width / (outputtypeList.Count * 2);
                         int Height1 = 0;
@@ -160,7 +160,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                         }
                         cTxtCell.rRec = new Rectangle(left1, top1, width1, Height1);
-                        Index += width1;
+                        addedWid += width1;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width2 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -170,7 +170,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Name:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left2 = rRectangle.X + Index;
+                        int left2 = rRectangle.X + addedWid;
                         int top2 = 0;
                         int width3 = rRectangle.Width / (outputtypeList.Count);
                         int Height3 = 0;
@@ -199,7 +199,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                         }
                         cTxtCell.rRec = new Rectangle(left2, top2, width3, Height3);
-                        Index += width3;
+                        addedWid += width3;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width4 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -209,13 +209,13 @@ namespace ReportOperate.PubData.mode
                         break;
 
                     case enumOutputType.AccessBar:
-                        int left3= rRectangle.X + Index;
+                        int left3= rRectangle.X + addedWid;
                         int top3 = 0;
                         int width5= rRectangle.Width * 3 / (outputtypeList.Count * 2);
                         int Height5 = 0;
                         if (pieceType == enumPieceType.Output)
                         {
-                            Index += width5;
+                            addedWid += width5;
                             cTxtCell = new CPubTextCell(enumRecType.Text);
                             top3 = rRectangle.Y;
                             Height5 = rRectangle.Height;
@@ -263,7 +263,7 @@ namespace ReportOperate.PubData.mode
                                 cAccessCell.fFont = cStyle.cOutData.TextFont;
                                 cAccessCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            Index += width5;
+                            addedWid += width5;
                             if (i == outputtypeList.Count - 1)
                             {
                                 int width6 = this.rRectangle.Right - cAccessCell.rRec.X;//取得剩余的宽度
@@ -276,7 +276,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Actual:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left4 = rRectangle.X + Index;
+                        int left4 = rRectangle.X + addedWid;
                         int top4 = 0;
                         int width7 = rRectangle.Width / outputtypeList.Count;
                         int Height7 = 0;
@@ -304,7 +304,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left4, top4, width7, Height7);
-                        Index += width7;
+                        addedWid += width7;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width8 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -316,7 +316,7 @@ namespace ReportOperate.PubData.mode
                     case enumOutputType.Nominal:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
 
-                        int left05 = rRectangle.X + Index;
+                        int left05 = rRectangle.X + addedWid;
                         int top05 = 0;
                         int width05 = rRectangle.Width / outputtypeList.Count;
                         int Height05 = 0;
@@ -343,7 +343,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left05, top05, width05, Height05);
-                        Index += width05;
+                        addedWid += width05;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width8 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -353,7 +353,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.UppTol:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left5 = rRectangle.X + Index;
+                        int left5 = rRectangle.X + addedWid;
                         int top5 = 0;
                         int width9 = rRectangle.Width / outputtypeList.Count;
                         int Height9 = 0;
@@ -380,7 +380,7 @@ namespace ReportOperate.PubData.mode
                         }
                        
                         cTxtCell.rRec = new Rectangle(left5, top5, width9, Height9);
-                        Index += width9;
+                        addedWid += width9;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width10= this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -390,7 +390,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.DnTol:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left6 = rRectangle.X + Index;
+                        int left6 = rRectangle.X + addedWid;
                         int top6 = 0;
                         int width11 = rRectangle.Width / outputtypeList.Count;
                         int Height11 = 0;
@@ -418,7 +418,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left6, top6, width11, Height11);
-                        Index += width11;
+                        addedWid += width11;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width12 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -428,7 +428,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Deviation:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left7 = rRectangle.X + Index;
+                        int left7 = rRectangle.X + addedWid;
                         int top7 = 0;
                         int  width13 = rRectangle.Width / outputtypeList.Count;
                         int Height13 = 0;
@@ -456,7 +456,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left7, top7, width13, Height13);
-                        Index += width13;
+                        addedWid += width13;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width14 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -466,7 +466,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Bonus:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left8 = rRectangle.X + Index;
+                        int left8 = rRectangle.X + addedWid;
                         int top8 = 0;
                         int width15 = rRectangle.Width / outputtypeList.Count;
                         int Height15 = 0;
@@ -493,7 +493,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left8, top8, width15, Height15);
-                        Index += width15;
+                        addedWid += width15;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width16 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -504,7 +504,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Max:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left9 = rRectangle.X + Index;
+                        int left9 = rRectangle.X + addedWid;
                         int top9 = 0;
                         int width17= rRectangle.Width / outputtypeList.Count;
                         int Height17 = 0;
@@ -532,7 +532,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left9, top9, width17, Height17);
-                        Index += width17;
+                        addedWid += width17;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width18 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -542,7 +542,7 @@ namespace ReportOperate.PubData.mode
                         break;
                     case enumOutputType.Min:
                         cTxtCell = new CPubTextCell(enumRecType.Text);
-                        int left10 = rRectangle.X + Index;
+                        int left10 = rRectangle.X + addedWid;
                         int top10 = 0;
                         int width19 = rRectangle.Width / outputtypeList.Count;
                         int Height19 = 0;
@@ -568,7 +568,7 @@ namespace ReportOperate.PubData.mode
                         }
 
                         cTxtCell.rRec = new Rectangle(left10, top10, width19, Height19);
-                        Index += width19;
+                        addedWid += width19;
                         if (i == outputtypeList.Count - 1)
                         {
                             int width20 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -591,7 +591,7 @@ namespace ReportOperate.PubData.mode
             {
                 return;
             }
-            int Index = 0;//索引对象
+            int addedWid = 0;//已绘制的宽度
             COutputEleInfo cEleInfo = outputData as COutputEleInfo;
             CPubTextCell cTxtCell;
             CPubAccessCell cAccessCell;
@@ -637,7 +637,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Title:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left1 = rRectangle.X + Index;
+                            int left1 = rRectangle.X + addedWid;
                             int top1= rRectangle.Y + AddedHei;
                             int width =rRectangle.Width/cEleData.cItemList.Count;
                             int height= rRectangle.Height / outputtypeList.Count;
@@ -645,7 +645,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left1, top1, width, height);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width;
+                            addedWid += width;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {
@@ -657,7 +657,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Name:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left2 = rRectangle.X + Index;
+                            int left2 = rRectangle.X + addedWid;
                             int top2 = rRectangle.Y + AddedHei;
                             int width3 = rRectangle.Width / cEleData.cItemList.Count;
                             int height3 = rRectangle.Height / outputtypeList.Count;
@@ -666,7 +666,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left2, top2, width3, height3);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width3;
+                            addedWid += width3;
                             if (i == cEleData.cItemList.Count - 1)
                             {
                                 int width4 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -677,7 +677,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.AccessBar:
                             cAccessCell = new CPubAccessCell(enumRecType.Access);
-                            int left3 = rRectangle.X + Index;
+                            int left3 = rRectangle.X + addedWid;
                             int top3 = rRectangle.Y + AddedHei;
                             int width5 = rRectangle.Width / cEleData.cItemList.Count;
                             int height5 = rRectangle.Height / outputtypeList.Count;
@@ -707,7 +707,7 @@ namespace ReportOperate.PubData.mode
                                 cAccessCell.fFont = cStyle.cOutData.TextFont;
                                 cAccessCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
                             }
-                            Index += width5;
+                            addedWid += width5;
                             if (i == cEleData.cItemList.Count - 1)
                             {
                                 int width6 = this.rRectangle.Right - cAccessCell.rRec.X;//取得剩余的宽度
@@ -720,7 +720,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Actual:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left4 = rRectangle.X + Index;
+                            int left4 = rRectangle.X + addedWid;
                             int top4 = rRectangle.Y + AddedHei;
                             int width7 = rRectangle.Width / cEleData.cItemList.Count;
                             int height7 = rRectangle.Height / outputtypeList.Count;
@@ -735,7 +735,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left4, top4, width7, height7);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width7;
+                            addedWid += width7;
                             if (i== cEleData.cItemList.Count - 1)
                             {
                                 int width8 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -746,7 +746,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Nominal:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left05 = rRectangle.X + Index;
+                            int left05 = rRectangle.X + addedWid;
                             int top05 = rRectangle.Y + AddedHei;
                             int width05 = rRectangle.Width / cEleData.cItemList.Count;
                             int height05 = rRectangle.Height / outputtypeList.Count;
@@ -761,7 +761,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left05, top05, width05, height05);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width05;
+                            addedWid += width05;
                             if (i == cEleData.cItemList.Count - 1)
                             {
                                 int width8 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -772,7 +772,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.UppTol:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left5 = rRectangle.X + Index;
+                            int left5 = rRectangle.X + addedWid;
                             int top5 = rRectangle.Y + AddedHei;
                             int width9 = rRectangle.Width / cEleData.cItemList.Count;
                             int height9 = rRectangle.Height / outputtypeList.Count;
@@ -787,7 +787,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left5, top5, width9, height9);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width9;
+                            addedWid += width9;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {
@@ -799,7 +799,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.DnTol:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left6 = rRectangle.X + Index;
+                            int left6 = rRectangle.X + addedWid;
                             int top6 = rRectangle.Y + AddedHei;
                             int width11 = rRectangle.Width / cEleData.cItemList.Count;
                             int height11 = rRectangle.Height / outputtypeList.Count;
@@ -814,7 +814,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left6, top6, width11, height11);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width11;
+                            addedWid += width11;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {
@@ -826,7 +826,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Deviation:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left7 = rRectangle.X + Index;
+                            int left7 = rRectangle.X + addedWid;
                             int top7= rRectangle.Y + AddedHei;
                             int width13 = rRectangle.Width / cEleData.cItemList.Count;
                             int height13 = rRectangle.Height / outputtypeList.Count;
@@ -841,7 +841,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left7, top7, width13, height13);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width13;
+                            addedWid += width13;
                             if (i == cEleData.cItemList.Count - 1)
                             {
                                 int width14 = this.rRectangle.Right - cTxtCell.rRec.X;//取得剩余的宽度
@@ -852,7 +852,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Bonus:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left8 = rRectangle.X + Index;
+                            int left8 = rRectangle.X + addedWid;
                             int top8 = rRectangle.Y + AddedHei;
                             int width15 = rRectangle.Width / cEleData.cItemList.Count;
                             int height15 = rRectangle.Height / outputtypeList.Count;
@@ -867,7 +867,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left8, top8, width15, height15);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width15;
+                            addedWid += width15;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {
@@ -879,7 +879,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Max:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left9 = rRectangle.X + Index;
+                            int left9 = rRectangle.X + addedWid;
                             int top9 = rRectangle.Y + AddedHei;
                             int width17 = rRectangle.Width / cEleData.cItemList.Count;
                             int height17 = rRectangle.Height / outputtypeList.Count;
@@ -894,7 +894,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left9, top9, width17, height17);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width17;
+                            addedWid += width17;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {
@@ -906,7 +906,7 @@ namespace ReportOperate.PubData.mode
                             break;
                         case enumOutputType.Min:
                             cTxtCell = new CPubTextCell(enumRecType.Text);
-                            int left10 = rRectangle.X + Index;
+                            int left10 = rRectangle.X + addedWid;
                             int top10 = rRectangle.Y + AddedHei;
                             int width19 = rRectangle.Width / cEleData.cItemList.Count;
                             int height19 = rRectangle.Height / outputtypeList.Count;
@@ -921,7 +921,7 @@ namespace ReportOperate.PubData.mode
                             cTxtCell.rRec = new Rectangle(left10, top10, width19, height19);
                             cTxtCell.fFont = cStyle.cOutData.TextFont;
                             cTxtCell.FontColor = ColorTranslator.FromWin32(cStyle.cOutData.FontColor);
-                            Index += width19;
+                            addedWid += width19;
 
                             if (i == cEleData.cItemList.Count - 1)
                             {

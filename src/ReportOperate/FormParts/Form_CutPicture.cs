@@ -328,7 +328,7 @@ namespace ReportOperate.FormParts
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "截图栏修改";
-            this.Load += new System.EventHandler(this.Form_Info_Load);
+            this.Load += new System.EventHandler(this.Form_CutPicture_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.this_KeyDown);
             this.CtrlGB_FA_Border.ResumeLayout(false);
             this.CtrlGB_FA_Border.PerformLayout();
@@ -476,7 +476,7 @@ namespace ReportOperate.FormParts
             }
         }
 
-        private void Form_Info_Load(object sender, EventArgs e)
+        private void Form_CutPicture_Load(object sender, EventArgs e)
         {
             Language_Load();
         }
@@ -484,12 +484,12 @@ namespace ReportOperate.FormParts
         private void Language_Load()
         {
             this.CtrlCD_GetColor.AnyColor = true;
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml);
 
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Center, "居中"));
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Near, "靠左"));
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Far, "靠右"));
-            CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), CtrlComB_BS_Align, ref AlignmentList, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetListLanguage(this.Name, CtrlComB_BS_Align, ref AlignmentList, CPubData.bIsWriteXml);
 
         }
 

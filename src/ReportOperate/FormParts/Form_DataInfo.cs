@@ -145,7 +145,7 @@ namespace ReportOperate.FormParts
         private void OpenTab(TabPage tabPage)
         {
             CtrlTP_Operate.SelectedTab = tabPage;
-            switch (CtrlTP_Operate.SelectedTab.Name.ToString())
+            switch (CtrlTP_Operate.SelectedTab.Name)
             {
                 case "CtrlTP_Op_FormAppear":
                     if (!baseSetState) LoadFormAppear();
@@ -161,10 +161,10 @@ namespace ReportOperate.FormParts
                     break;
             }
 
-            if (CtrlTP_Operate.SelectedTab.Name.ToString() != OldName)
+            if (CtrlTP_Operate.SelectedTab.Name != OldName)
             {
                 SaveTab(OldName);
-                OldName = CtrlTP_Operate.SelectedTab.Name.ToString();
+                OldName = CtrlTP_Operate.SelectedTab.Name;
             }
         }
 
@@ -172,7 +172,7 @@ namespace ReportOperate.FormParts
         {
             COutputStyle cOut=((COutputEleInfo)m_CurInfoBase).EleStyle;
 
-            switch (CtrlTP_Operate.SelectedTab.Name.ToString())
+            switch (CtrlTP_Operate.SelectedTab.Name)
             {
                 case "CtrlTP_Op_FormAppear":
                     cOut.cFormAppear.ReSet();
@@ -661,7 +661,7 @@ namespace ReportOperate.FormParts
                 return;
             }
 
-            SaveTab(CtrlTP_Operate.SelectedTab.Name.ToString());
+            SaveTab(CtrlTP_Operate.SelectedTab.Name);
 
             this.DialogResult = DialogResult.OK;
         }
@@ -725,7 +725,7 @@ namespace ReportOperate.FormParts
         /// </summary>
         private void Language_Load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
         }
 
         private void this_KeyDown(object sender, KeyEventArgs e)

@@ -189,13 +189,13 @@ namespace ReportOperate.FormParts
 
         private void Language_Load()
         {
-            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, this.CtrlTT_toolTip, Inspect_Model.CPubData.bIsWriteXml);
+            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name, this, this.CtrlTT_toolTip, Inspect_Model.CPubData.bIsWriteXml);
 
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Center, "居中"));
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Near, "靠左"));
             AlignmentList.Add(new DictionaryEntry(StringAlignment.Far, "靠右"));
-            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), this.CtrlComB_BS_KAlign, ref AlignmentList, Inspect_Model.CPubData.bIsWriteXml);
-            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), this.CtrlComB_BS_VAlign, ref AlignmentList, Inspect_Model.CPubData.bIsWriteXml);
+            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name, this.CtrlComB_BS_KAlign, ref AlignmentList, Inspect_Model.CPubData.bIsWriteXml);
+            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name, this.CtrlComB_BS_VAlign, ref AlignmentList, Inspect_Model.CPubData.bIsWriteXml);
         }
         #endregion
 

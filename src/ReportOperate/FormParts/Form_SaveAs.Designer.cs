@@ -186,7 +186,7 @@ namespace ReportOperate.FormParts
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "样式另存为";
-            this.Load += new System.EventHandler(this.Form_NWS_New_Load);
+            this.Load += new System.EventHandler(this.Form_SaveAs_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.this_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -30,7 +30,7 @@ namespace ReportOperate.FormParts
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form_NWS_New_Load(object sender, EventArgs e)
+        private void Form_SaveAs_Load(object sender, EventArgs e)
         {
             Language_Load();
         }
@@ -40,7 +40,7 @@ namespace ReportOperate.FormParts
         /// </summary>
         private void Language_Load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
         }
         /// <summary>
         /// 设置样式文件名称与路径

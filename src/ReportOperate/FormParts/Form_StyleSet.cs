@@ -54,19 +54,19 @@ namespace ReportOperate.FormParts
             CtrlComB_FI_After.Items.Clear();
 
             string sText = "请选择";
-            CPubData.LanguageInterface.SetTextLanguage(this.Name.ToString(), CtrlComB_HI_After.Name.ToString(), enumUILanguage.SelectHFFont.ToString(), ref sText, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetTextLanguage(this.Name, CtrlComB_HI_After.Name, enumUILanguage.SelectHFFont.ToString(), ref sText, CPubData.bIsWriteXml);
             pageTBType.Add(sText);
 
             sText = "年/月/日";
-            CPubData.LanguageInterface.SetTextLanguage(this.Name.ToString(), CtrlComB_HI_After.Name.ToString(), enumUILanguage.YearMonthDay.ToString(), ref sText, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetTextLanguage(this.Name, CtrlComB_HI_After.Name, enumUILanguage.YearMonthDay.ToString(), ref sText, CPubData.bIsWriteXml);
             pageTBType.Add(sText);
 
             sText = "年/月/日 时:分";
-            CPubData.LanguageInterface.SetTextLanguage(this.Name.ToString(), CtrlComB_HI_After.Name.ToString(), enumUILanguage.HourMinutes.ToString(), ref sText, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetTextLanguage(this.Name, CtrlComB_HI_After.Name, enumUILanguage.HourMinutes.ToString(), ref sText, CPubData.bIsWriteXml);
             pageTBType.Add(sText);
 
             sText = "第n页";
-            CPubData.LanguageInterface.SetTextLanguage(this.Name.ToString(), CtrlComB_HI_After.Name.ToString(), enumUILanguage.PageNumber.ToString(), ref sText, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetTextLanguage(this.Name, CtrlComB_HI_After.Name, enumUILanguage.PageNumber.ToString(), ref sText, CPubData.bIsWriteXml);
             pageTBType.Add(sText);
 
             for (int i = 0; i < pageTBType.Count; i++)
@@ -82,7 +82,7 @@ namespace ReportOperate.FormParts
             eUnitList.Add(new System.Collections.DictionaryEntry(enumUnit.MM, "毫米"));
             eUnitList.Add(new System.Collections.DictionaryEntry(enumUnit.Inch, "英寸"));
 
-            CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), CtruCComb_Co_Unit, ref eUnitList, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetListLanguage(this.Name, CtruCComb_Co_Unit, ref eUnitList, CPubData.bIsWriteXml);
 
 
             CtruCComb_Co_Language.Items.Clear();
@@ -91,7 +91,7 @@ namespace ReportOperate.FormParts
             LanguageList.Add(new System.Collections.DictionaryEntry(enumLanuage.zh_CN, CDataDefine.GetLanguageDisValue(enumLanuage.zh_CN)));
             LanguageList.Add(new System.Collections.DictionaryEntry(enumLanuage.zh_TC, CDataDefine.GetLanguageDisValue(enumLanuage.zh_TC)));
 
-            CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), CtruCComb_Co_Language, ref LanguageList, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetListLanguage(this.Name, CtruCComb_Co_Language, ref LanguageList, CPubData.bIsWriteXml);
 
             CtruCComb_Co_Language.DataSource = null;
             CtruCComb_Co_Language.DataSource = LanguageList;
@@ -176,13 +176,13 @@ namespace ReportOperate.FormParts
         /// </summary>
         private void Language_Load()
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, CtrlTT_toolTip, CPubData.bIsWriteXml, true);
 
             // 按钮
             string sText = CPubData.LanguageInterface.GetFormElements(enumModuleName.ReportOperateDll.ToString(),
-                enumFormElements.Button.ToString(), CtrlBut_Fo_AsApp.Name.ToString(), "同软件");
+                enumFormElements.Button.ToString(), CtrlBut_Fo_AsApp.Name, "同软件");
             CtrlBut_Fo_AsApp.Text = sText;
-            CPubData.LanguageInterface.SetTextLanguage(enumFormName.Form_StyleSet.ToString(),CtrlBut_Fo_AsApp.Name.ToString(), ref sText, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetTextLanguage(enumFormName.Form_StyleSet.ToString(),CtrlBut_Fo_AsApp.Name, ref sText, CPubData.bIsWriteXml);
         }
         #endregion
 

@@ -267,7 +267,7 @@ namespace ReportOperate.FormParts
         /// </summary>
         /// <param name="sender">事件发起者</param>
         /// <param name="e">参数</param>
-        private void Form_Info_Load(object sender, EventArgs e)
+        private void Form_TipInfo_Load(object sender, EventArgs e)
         {
             this.Language_Load();
         }
@@ -277,14 +277,14 @@ namespace ReportOperate.FormParts
         /// </summary>
         private void Language_Load()
         {
-            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, this.CtrlTT_toolTip, CPubData.bIsWriteXml);
+            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name, this, this.CtrlTT_toolTip, CPubData.bIsWriteXml);
 
             this.AlignmentList.Add(new DictionaryEntry(StringAlignment.Center, "居中"));
             this.AlignmentList.Add(new DictionaryEntry(StringAlignment.Near, "靠左"));
             this.AlignmentList.Add(new DictionaryEntry(StringAlignment.Far, "靠右"));
 
             //// 对齐方式列表
-            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name.ToString(), this.CtrlComB_BS_Align, ref this.AlignmentList, CPubData.bIsWriteXml);
+            Inspect_Model.CPubData.LanguageInterface.SetListLanguage(this.Name, this.CtrlComB_BS_Align, ref this.AlignmentList, CPubData.bIsWriteXml);
             return;
         }
 
@@ -588,7 +588,7 @@ namespace ReportOperate.FormParts
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "显示信息栏修改";
-            this.Load += new System.EventHandler(this.Form_Info_Load);
+            this.Load += new System.EventHandler(this.Form_TipInfo_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.this_KeyDown);
             this.CtrlGB_FA_Border.ResumeLayout(false);
             this.CtrlGB_FA_Border.PerformLayout();

@@ -99,7 +99,7 @@ namespace ReportOperate.FormParts
 
         private void Form_Title_Load(object sender, EventArgs e)
         {
-            CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, this.CtrlTT_toolTip, CPubData.bIsWriteXml);
+            CPubData.LanguageInterface.SetFormLanguage(this.Name, this, this.CtrlTT_toolTip, CPubData.bIsWriteXml);
         }
 
         private void this_KeyDown(object sender, KeyEventArgs e)
